@@ -7,6 +7,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using System.Globalization;
 using System.Drawing.Printing;
+using NMEA_analyzer;
 
 namespace AutoPilot_analyzer
 {
