@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -47,6 +48,26 @@ namespace Analyzers.Tests
             });
         }
 
+        /// <summary>Makes the window on a thread of its own, hands it to the action and closes it.</summary>
+        public static void SFormularem(Type typ, Action<Form> akce)
+        {
+            NaVlakne(() => { using (Form okno = (Form)Activator.CreateInstance(typ)) akce(okno); });
+        }
+
+        /// <summary>Opens the window and adds the files through Přidat, each picked in the open dialog.</summary>
+        public static void SOknem<T>(Action<T> akce, params string[] soubory) where T : Form, new()
+        {
+            NaVlakne(() =>
+            {
+                using (T okno = new T())
+                {
+                    okno.Show();
+                    Pridat(okno, soubory);
+                    akce(okno);
+                }
+            });
+        }
+
         public static object Zavolat(object objekt, string metoda, params object[] parametry)
         {
             return objekt.GetType().GetMethod(metoda, Vse).Invoke(objekt, parametry);
@@ -84,14 +105,18 @@ namespace Analyzers.Tests
             casovac.Start();
         }
 
-        /// <summary>Picks the file in an open dialog.</summary>
-        public static void VybratSoubor(Form okno, string cesta)
+        /// <summary>Adds each file through Přidat, picking it in the open dialog.</summary>
+        public static void Pridat(Form okno, params string[] soubory)
         {
-            Odpovedet(okno, dialog =>
+            foreach (string soubor in soubory)
             {
-                ((ComboBox)dialog.ActiveControl).Text = cesta;
-                ((Button)dialog.AcceptButton).PerformClick();
-            });
+                Odpovedet(okno, dialog =>
+                {
+                    ((ComboBox)dialog.ActiveControl).Text = Path.Combine(AppContext.BaseDirectory, "data", soubor);
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+                Kliknout(okno, "buttonPridat_Click");
+            }
         }
     }
 }

@@ -163,7 +163,7 @@ namespace AutoPilot_analyzer
             // exactly like the recorder's GGA output. A shorter line makes Substring throw, and
             // nothing here catches it.
             if (double.TryParse(zprava.Substring(17, 2), out zemSirkaInt) &&
-                double.TryParse(zprava.Substring(19, 11).Replace(".", ","), out zemSirkaDesetKomMin))
+                double.TryParse(zprava.Substring(19, 11), NumberStyles.Float, CultureInfo.InvariantCulture, out zemSirkaDesetKomMin))
             {
                 // Degrees plus minutes over 60. For example, 49 and 30.0 give 49.5 degrees.
                 zemSirkaDouble = zemSirkaInt + zemSirkaDesetKomMin / 60.0;      //Převod na jednodušší podobu čísla 
@@ -172,7 +172,7 @@ namespace AutoPilot_analyzer
 
             // Longitude has three degree digits, latitude only two, so the offsets differ.
             if (double.TryParse(zprava.Substring(33, 3), out zemDelkaInt) &&
-                double.TryParse(zprava.Substring(36, 11).Replace(".", ","), out zemDelkaDesetKomMin))
+                double.TryParse(zprava.Substring(36, 11), NumberStyles.Float, CultureInfo.InvariantCulture, out zemDelkaDesetKomMin))
             {
                 zemDelkaDouble = zemDelkaInt + zemDelkaDesetKomMin / 60;        //Převod na jednodušší podobu čísla 
             }

@@ -134,14 +134,14 @@ namespace NMEA_analyzer
         private bool DekodovaniMNEAZpravy(string zprava, ref double zemSirkaDouble, ref double zemDelkaDouble, ref int pocetSatelitu, ref int korekce, ref string cas)
         {
             double zemSirka = 0, zemSirkaMin = 0;
-            // The '.' to ',' swap makes the parse work under a culture whose decimal separator is
-            // a comma. Under a '.' culture the minutes fail to parse and the method returns false.
-            if (double.TryParse(zprava.Substring(17, 2), out zemSirka) && (double.TryParse(zprava.Substring(19, 11).Replace(".", ","), out zemSirkaMin)))
+            // The minutes are parsed with the invariant culture, so '.' is their decimal separator
+            // whatever the machine's culture.
+            if (double.TryParse(zprava.Substring(17, 2), out zemSirka) && (double.TryParse(zprava.Substring(19, 11), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out zemSirkaMin)))
                 zemSirkaDouble = zemSirka + zemSirkaMin / 60.0;
             else
                 return false;
             double zemDelka = 0, zemDelkaMin = 0;
-            if (double.TryParse(zprava.Substring(33, 3), out zemDelka) && (double.TryParse(zprava.Substring(36, 11).Replace(".", ","), out zemDelkaMin)))
+            if (double.TryParse(zprava.Substring(33, 3), out zemDelka) && (double.TryParse(zprava.Substring(36, 11), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out zemDelkaMin)))
                 zemDelkaDouble = zemDelka + zemDelkaMin / 60.0;
             else
                 return false;
@@ -155,10 +155,10 @@ namespace NMEA_analyzer
             return true;
         }
         /// <summary>
-        /// Vincenty's inverse formula on the WGS-84 ellipsoid, returning metres. Element 0 of each
-        /// array goes through the reduced-latitude step and element 1 forms the difference L. It
-        /// returns 0 for coincident points, and also when the iteration does not settle within 100
-        /// rounds. Callers multiply by 100 to get centimetres.
+        /// Vincenty's inverse formula on the WGS-84 ellipsoid, returning metres. Each array is
+        /// {longitude, latitude}: element 1 goes through the reduced-latitude step and element 0
+        /// forms the difference L. It returns 0 for coincident points, and also when the iteration
+        /// does not settle within 100 rounds. Callers multiply by 100 to get centimetres.
         /// </summary>
         private double VypocetVzdalenostiDvouBodu(double[] bodA, double[] bodB)
         {
@@ -170,9 +170,9 @@ namespace NMEA_analyzer
             double a = 6378137;
             double b = 6356752.314245;
             double f = 1 / 298.257223563;
-            double L = (lat2 - lat1) * (Math.PI / 180);
-            double u1 = Math.Atan((1 - f) * Math.Tan(lon1 * (Math.PI / 180)));
-            double u2 = Math.Atan((1 - f) * Math.Tan(lon2 * (Math.PI / 180)));
+            double L = (lon2 - lon1) * (Math.PI / 180);
+            double u1 = Math.Atan((1 - f) * Math.Tan(lat1 * (Math.PI / 180)));
+            double u2 = Math.Atan((1 - f) * Math.Tan(lat2 * (Math.PI / 180)));
             double sinU1 = Math.Sin(u1), cosU1 = Math.Cos(u1);
             double sinU2 = Math.Sin(u2), cosU2 = Math.Cos(u2);
             double lambda = L, lambdaP = 0, iterLimit = 100;
