@@ -101,5 +101,19 @@ namespace Analyzers.Tests
                 Assert.Equal(-vychod, zapad, 3);
             });
         }
+
+        [Fact]
+        public void PrintingShowsThePreviewThenPrintsTheProtocol()
+        {
+            Okna.SOknem<AutoPilot_Form>(okno =>
+            {
+                string[] stranky = Okna.Tisknout(okno, "jizda1.dat", "jizda2.dat");
+                Assert.Equal(2, stranky.Length);
+                Assert.Contains("jizda1.dat", stranky[0]);
+                Assert.Contains("# Druha jizda", stranky[0]);
+                Assert.Contains("RTK float", stranky[0].Replace("\ufb02", "fl"));
+                Assert.DoesNotContain("Název souboru", stranky[1]);
+            });
+        }
     }
 }

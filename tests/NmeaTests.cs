@@ -78,5 +78,19 @@ namespace Analyzers.Tests
                 Assert.All(Okna.Pole<object[]>(okno, "vysledky"), Assert.Null);
             }, "staticA.dat");
         }
+
+        [Fact]
+        public void PrintingShowsThePreviewThenPrintsTheProtocol()
+        {
+            Okna.SOknem<NMEA_Form>(okno =>
+            {
+                string[] stranky = Okna.Tisknout(okno, "staticA.dat", "staticB.dat");
+                Assert.Equal(2, stranky.Length);
+                Assert.Contains("staticB.dat", stranky[0]);
+                Assert.Contains("# Antena A", stranky[0]);
+                Assert.Contains("Měřítko:", stranky[1]);
+                Assert.Contains("Vzdálenost mezi staticA.dat a staticB.dat je " + 100.01 + " cm", stranky[1]);
+            });
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -38,7 +40,7 @@ namespace Analyzers.Tests
                 priNecinnosti = (s, e) =>
                 {
                     Application.Idle -= priNecinnosti;
-                    Form okno = Application.OpenForms[0];
+                    Form okno = Application.OpenForms.Cast<Form>().First(f => f.GetType().Assembly == program.Assembly);
                     try { kontrola(okno); } catch (Exception ex) { chyba = ex; }
                     okno.Close();
                 };
@@ -89,18 +91,27 @@ namespace Analyzers.Tests
         }
 
         /// <summary>
-        /// Answers the next dialog that opens over the window: a timer on the window's thread ticks
-        /// inside the dialog's own loop and hands the dialog's form to the answer, once.
+        /// Answers the next dialogs that open over the window, one answer each, in turn: a timer on
+        /// the window's thread ticks inside each dialog's own loop and hands the dialog's form to its
+        /// answer once the dialog has stood for a tick.
         /// </summary>
-        public static void Odpovedet(Form okno, Action<Form> odpoved)
+        public static void Odpovedet(Form okno, params Action<Form>[] odpovedi)
         {
+            int dalsi = 0;
+            Form videny = null;
+            HashSet<Form> zodpovezene = new HashSet<Form>();
             System.Windows.Forms.Timer casovac = new System.Windows.Forms.Timer { Interval = 300 };
             casovac.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != okno && f.Visible);
-                if (dialog == null) return;
-                casovac.Stop();
-                odpoved(dialog);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != okno && f.Visible && !zodpovezene.Contains(f));
+                if (dialog == null || dialog != videny)
+                {
+                    videny = dialog;
+                    return;
+                }
+                zodpovezene.Add(dialog);
+                if (++dalsi == odpovedi.Length) casovac.Stop();
+                odpovedi[dalsi - 1](dialog);
             };
             casovac.Start();
         }
@@ -116,6 +127,52 @@ namespace Analyzers.Tests
                     ((Button)dialog.AcceptButton).PerformClick();
                 });
                 Kliknout(okno, "buttonPridat_Click");
+            }
+        }
+
+        /// <summary>
+        /// Clicks Tisk protokolu first with no data, where only the message may come, then with the
+        /// files added and checked: closes the preview, accepts the print dialog and returns the
+        /// text of each page of the PDF that the printer writes to ~/PDF.
+        /// </summary>
+        public static string[] Tisknout(Form okno, params string[] soubory)
+        {
+            string slozka = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime zacatek = DateTime.Now;
+            string zprava = null;
+            Odpovedet(okno, dialog => { zprava = Pole<string>(dialog, "msgbox_text"); dialog.Close(); });
+            Kliknout(okno, "buttonTisk_Click");
+            Assert.Equal("Žádná vstupní data", zprava);
+
+            Pridat(okno, soubory);
+            CheckedListBox seznam = Pole<CheckedListBox>(okno, "checkedListBoxData");
+            for (int i = 0; i < seznam.Items.Count; i++) seznam.SetItemChecked(i, true);
+            seznam.SelectedIndex = 0;
+            Odpovedet(okno, nahled => nahled.Close(), tisk => ((Button)tisk.AcceptButton).PerformClick());
+            Kliknout(okno, "buttonTisk_Click");
+
+            // The printer writes the PDF a moment later; only one may come, the one with data.
+            string[] nove = new string[0];
+            for (int i = 0; i < 120 && nove.Length == 0; i++)
+            {
+                Thread.Sleep(500);
+                nove = Directory.Exists(slozka) ? Directory.GetFiles(slozka, "*.pdf").Where(f => File.GetLastWriteTime(f) >= zacatek
+                    && File.ReadAllText(f).TrimEnd().EndsWith("%%EOF")).ToArray() : nove;
+            }
+            string pdf = Assert.Single(nove);
+            string[] stranky = Spustit("pdftotext", "\"" + pdf + "\" -").Split('\f');
+            Assert.Contains(" image ", Spustit("pdfimages", "-list -f " + (stranky.Length - 1) + " \"" + pdf + "\""));
+            return stranky.Take(stranky.Length - 1).ToArray();
+        }
+
+        static string Spustit(string program, string argumenty)
+        {
+            ProcessStartInfo start = new ProcessStartInfo(program, argumenty) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process proces = Process.Start(start))
+            {
+                string vystup = proces.StandardOutput.ReadToEnd();
+                proces.WaitForExit();
+                return vystup;
             }
         }
     }

@@ -638,7 +638,7 @@ namespace AutoPilot_analyzer
                 printPreview.MinimizeBox = true;
                 printPreview.PrintPreviewControl.Zoom = 1;
                 printPreview.WindowState = FormWindowState.Maximized;
-                ((ToolStrip)printPreview.Controls[1]).Items[0].Enabled = false;   //Disable PrintButton
+                if (printPreview.Controls[1] is ToolStrip lista) lista.Items[0].Enabled = false;   //Disable PrintButton
                 printPreview.Document = doc;
                 // The preview runs the page handler, which changes indexOld, pocetStran and konec,
                 // so they must be reset before a real print.

@@ -484,7 +484,7 @@ namespace NMEA_analyzer
             printPreviewDialog.MinimizeBox = true;
             printPreviewDialog.PrintPreviewControl.Zoom = 1.0;
             printPreviewDialog.WindowState = FormWindowState.Maximized;
-            ((ToolStripButton)((ToolStrip)printPreviewDialog.Controls[1]).Items[0]).Enabled = false;
+            if (printPreviewDialog.Controls[1] is ToolStrip lista) ((ToolStripButton)lista.Items[0]).Enabled = false;
             printPreviewDialog.Document = docPrint;
             // The preview pass runs the page handler once and leaves the page count in pocetStran,
             // which the print dialog uses as its maximum page.
