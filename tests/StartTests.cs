@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
+using AutoPilot_analyzer;
+using NMEA_analyzer;
 using Xunit;
 
 namespace Analyzers.Tests
@@ -16,23 +19,14 @@ namespace Analyzers.Tests
             return true;
         }
 
-        [Fact]
-        public void AutoPilotOpensItsWindow()
+        [Theory]
+        [InlineData(typeof(AutoPilot_Form), "AutoPilot_analyzer.Program", "AutoPilot Analyzer - Jan Novák 2014")]
+        [InlineData(typeof(NMEA_Form), "NMEA_analyzer.Program", "NMEA Analyzer - Petr Svoboda 2014")]
+        public void ProgramOpensItsWindow(Type formular, string program, string titulek)
         {
-            Okna.SpustitProgram(typeof(AutoPilot_analyzer.AutoPilot_Form).Assembly.GetType("AutoPilot_analyzer.Program"), okno =>
+            Okna.SpustitProgram(formular.Assembly.GetType(program), okno =>
             {
-                Assert.Equal("AutoPilot Analyzer - Jan Novák 2014", okno.Text);
-                Assert.True(PrazdnaIkona(okno.Icon));
-                Assert.Empty(Okna.Pole<CheckedListBox>(okno, "checkedListBoxData").Items);
-            });
-        }
-
-        [Fact]
-        public void NmeaOpensItsWindow()
-        {
-            Okna.SpustitProgram(typeof(NMEA_analyzer.NMEA_Form).Assembly.GetType("NMEA_analyzer.Program"), okno =>
-            {
-                Assert.Equal("NMEA Analyzer - Petr Svoboda 2014", okno.Text);
+                Assert.Equal(titulek, okno.Text);
                 Assert.True(PrazdnaIkona(okno.Icon));
                 Assert.Empty(Okna.Pole<CheckedListBox>(okno, "checkedListBoxData").Items);
             });
