@@ -30,9 +30,7 @@ namespace Analyzers.Tests
                 Assert.Equal("RTK integer", Okna.Vlastnost<string>(prvni, "Korekce"));
                 Assert.Equal("RTK float", Okna.Vlastnost<string>(vysledky[1], "Korekce"));
 
-                Okna.Odpovedet(okno, dialog => ((Button)dialog.CancelButton).PerformClick());
-                Okna.Kliknout(okno, "buttonPridat_Click");
-                Assert.Equal(2, seznam.Items.Count);
+                Okna.PridatZrusit(okno);
                 Assert.Null(vysledky[2]);
             }, "jizda1.dat", "jizda2.dat");
         }
@@ -42,10 +40,7 @@ namespace Analyzers.Tests
         {
             Okna.SOknem<AutoPilot_Form>(okno =>
             {
-                CheckedListBox seznam = Okna.Pole<CheckedListBox>(okno, "checkedListBoxData");
-                seznam.SetItemChecked(0, true);
-                seznam.SetItemChecked(1, true);
-                seznam.SelectedIndex = 1;
+                CheckedListBox seznam = Okna.ZaskrtnoutVseAVybrat(okno, 1);
 
                 Assert.Equal("jizda2.dat", Okna.Pole<Label>(okno, "labelNazevSouboryVysledek").Text);
                 Assert.Equal("# Druha jizda", Okna.Pole<Label>(okno, "labelPopisVysledek").Text);
@@ -71,9 +66,7 @@ namespace Analyzers.Tests
         {
             Okna.SOknem<AutoPilot_Form>(okno =>
             {
-                CheckedListBox seznam = Okna.Pole<CheckedListBox>(okno, "checkedListBoxData");
-                seznam.SetItemChecked(0, true);
-                seznam.SelectedIndex = 0;
+                CheckedListBox seznam = Okna.ZaskrtnoutVseAVybrat(okno, 0);
                 Okna.Kliknout(okno, "buttonVymazat_Click");
                 Assert.Empty(seznam.Items);
                 Assert.Empty(Okna.Pole<Chart>(okno, "chartOdchylky").Series);

@@ -30,9 +30,7 @@ namespace Analyzers.Tests
                 Assert.Equal("DGPS", Okna.Vlastnost<string>(prvni, "Korekce"));
                 Assert.Equal("GPS", Okna.Vlastnost<string>(vysledky[1], "Korekce"));
 
-                Okna.Odpovedet(okno, dialog => ((Button)dialog.CancelButton).PerformClick());
-                Okna.Kliknout(okno, "buttonPridat_Click");
-                Assert.Equal(2, seznam.Items.Count);
+                Okna.PridatZrusit(okno);
                 Assert.Null(vysledky[2]);
             }, "staticA.dat", "staticB.dat");
         }
@@ -42,10 +40,7 @@ namespace Analyzers.Tests
         {
             Okna.SOknem<NMEA_Form>(okno =>
             {
-                CheckedListBox seznam = Okna.Pole<CheckedListBox>(okno, "checkedListBoxData");
-                seznam.SetItemChecked(0, true);
-                seznam.SetItemChecked(1, true);
-                seznam.SelectedIndex = 1;
+                Okna.ZaskrtnoutVseAVybrat(okno, 1);
 
                 Assert.Equal("staticB.dat", Okna.Pole<Label>(okno, "labelNazevSouboryVysledek").Text);
                 Assert.Equal("GPS", Okna.Pole<Label>(okno, "labelKorekceVysledek").Text);
@@ -69,9 +64,7 @@ namespace Analyzers.Tests
         {
             Okna.SOknem<NMEA_Form>(okno =>
             {
-                CheckedListBox seznam = Okna.Pole<CheckedListBox>(okno, "checkedListBoxData");
-                seznam.SetItemChecked(0, true);
-                seznam.SelectedIndex = 0;
+                CheckedListBox seznam = Okna.ZaskrtnoutVseAVybrat(okno, 0);
                 Okna.Kliknout(okno, "buttonVymazat_Click");
                 Assert.Empty(seznam.Items);
                 Assert.Empty(Okna.Pole<Chart>(okno, "chartSouradnice").Series);

@@ -130,6 +130,25 @@ namespace Analyzers.Tests
             }
         }
 
+        /// <summary>Clicks Přidat and cancels the open dialog; the list must stay as it was.</summary>
+        public static void PridatZrusit(Form okno)
+        {
+            CheckedListBox seznam = Pole<CheckedListBox>(okno, "checkedListBoxData");
+            int pocet = seznam.Items.Count;
+            Odpovedet(okno, dialog => ((Button)dialog.CancelButton).PerformClick());
+            Kliknout(okno, "buttonPridat_Click");
+            Assert.Equal(pocet, seznam.Items.Count);
+        }
+
+        /// <summary>Checks every file in the list, then selects one, which runs the selection handler.</summary>
+        public static CheckedListBox ZaskrtnoutVseAVybrat(Form okno, int vybrany)
+        {
+            CheckedListBox seznam = Pole<CheckedListBox>(okno, "checkedListBoxData");
+            for (int i = 0; i < seznam.Items.Count; i++) seznam.SetItemChecked(i, true);
+            seznam.SelectedIndex = vybrany;
+            return seznam;
+        }
+
         /// <summary>
         /// Clicks Tisk protokolu first with no data, where only the message may come, then with the
         /// files added and checked: closes the preview, accepts the print dialog and returns the
@@ -145,9 +164,7 @@ namespace Analyzers.Tests
             Assert.Equal("Žádná vstupní data", zprava);
 
             Pridat(okno, soubory);
-            CheckedListBox seznam = Pole<CheckedListBox>(okno, "checkedListBoxData");
-            for (int i = 0; i < seznam.Items.Count; i++) seznam.SetItemChecked(i, true);
-            seznam.SelectedIndex = 0;
+            ZaskrtnoutVseAVybrat(okno, 0);
             Odpovedet(okno, nahled => nahled.Close(), tisk => ((Button)tisk.AcceptButton).PerformClick());
             Kliknout(okno, "buttonTisk_Click");
 
