@@ -10,7 +10,7 @@ namespace Analyzers.Tests
     public class AutoPilotTests
     {
         [Fact]
-        public void AddingStoresTheResultsOfEachFileAndCancellingAddsNothing()
+        public void AddingStoresTheResultsOfEachFileAndCancellingOrAFileWithoutFixesAddsNothing()
         {
             Okna.SOknem<AutoPilot_Form>(okno =>
             {
@@ -18,7 +18,7 @@ namespace Analyzers.Tests
                 Assert.Equal(new[] { "jizda1.dat", "jizda2.dat" }, seznam.Items.Cast<string>());
                 object[] vysledky = Okna.Pole<object[]>(okno, "vysledky");
                 object prvni = vysledky[0];
-                // 12 good lines, the one with a bad checksum is dropped; the fixes lie 3 cm either side of the line.
+                // 12 good lines; the one with a bad checksum, the RMC and the GSV are dropped; the fixes lie 3 cm either side of the line.
                 Assert.Equal(12, Okna.Vlastnost<double[]>(prvni, "Odchylky").Length);
                 Assert.Equal(0, Okna.Vlastnost<float>(prvni, "PrumernaOdchylka"), 1);
                 Assert.InRange(Okna.Vlastnost<float>(prvni, "SmerodatnaOdchylka"), 2.5f, 4.5f);
@@ -31,6 +31,8 @@ namespace Analyzers.Tests
                 Assert.Equal("RTK float", Okna.Vlastnost<string>(vysledky[1], "Korekce"));
 
                 Okna.PridatZrusit(okno);
+                Okna.Pridat(okno, "bezfixu.dat");
+                Assert.Equal(2, seznam.Items.Count);
                 Assert.Null(vysledky[2]);
             }, "jizda1.dat", "jizda2.dat");
         }
@@ -100,10 +102,12 @@ namespace Analyzers.Tests
         {
             Okna.SOknem<AutoPilot_Form>(okno =>
             {
-                string[] stranky = Okna.Tisknout(okno, "jizda1.dat", "jizda2.dat");
+                string[] stranky = Okna.Tisknout(okno, "jizda1.dat", "jizda2.dat", "smiseny.dat");
                 Assert.Equal(2, stranky.Length);
                 Assert.Contains("jizda1.dat", stranky[0]);
                 Assert.Contains("# Druha jizda", stranky[0]);
+                // A mean fix quality of 3 has no label; its block prints with the value left empty.
+                Assert.Contains("# Smisena korekce", stranky[0]);
                 Assert.Contains("RTK float", stranky[0].Replace("\ufb02", "fl"));
                 Assert.DoesNotContain("Název souboru", stranky[1]);
             });

@@ -10,7 +10,7 @@ namespace Analyzers.Tests
     public class NmeaTests
     {
         [Fact]
-        public void AddingStoresTheScatterOfEachFileAndCancellingAddsNothing()
+        public void AddingStoresTheScatterOfEachFileAndCancellingOrAFileWithoutFixesAddsNothing()
         {
             Okna.SOknem<NMEA_Form>(okno =>
             {
@@ -18,7 +18,7 @@ namespace Analyzers.Tests
                 Assert.Equal(new[] { "staticA.dat", "staticB.dat" }, seznam.Items.Cast<string>());
                 object[] vysledky = Okna.Pole<object[]>(okno, "vysledky");
                 object prvni = vysledky[0];
-                // Six fixes 2 cm (four of them) and 1.41 cm (two) from the centre; the bad line is dropped.
+                // Six fixes 2 cm (four of them) and 1.41 cm (two) from the centre; the bad line, the RMC and the GSV are dropped.
                 double[] odchylky = Okna.Vlastnost<double[]>(prvni, "Odchylky");
                 Assert.Equal(new[] { 2, 2, 2, 2, 1.4, 1.4 }, odchylky.Select(o => Math.Round(o, 1)));
                 Assert.Equal(1.805, Okna.Vlastnost<float>(prvni, "PrumernaOdchylka"), 0.01);
@@ -31,6 +31,8 @@ namespace Analyzers.Tests
                 Assert.Equal("GPS", Okna.Vlastnost<string>(vysledky[1], "Korekce"));
 
                 Okna.PridatZrusit(okno);
+                Okna.Pridat(okno, "bezfixu.dat");
+                Assert.Equal(2, seznam.Items.Count);
                 Assert.Null(vysledky[2]);
             }, "staticA.dat", "staticB.dat");
         }
@@ -77,10 +79,12 @@ namespace Analyzers.Tests
         {
             Okna.SOknem<NMEA_Form>(okno =>
             {
-                string[] stranky = Okna.Tisknout(okno, "staticA.dat", "staticB.dat");
+                string[] stranky = Okna.Tisknout(okno, "staticA.dat", "staticB.dat", "smiseny.dat");
                 Assert.Equal(2, stranky.Length);
                 Assert.Contains("staticB.dat", stranky[0]);
                 Assert.Contains("# Antena A", stranky[0]);
+                // A mean fix quality of 3 has no label; its block prints with the value left empty.
+                Assert.Contains("# Smisena korekce", stranky[0]);
                 Assert.Contains("Měřítko:", stranky[1]);
                 Assert.Contains("Vzdálenost mezi staticA.dat a staticB.dat je " + 100.01 + " cm", stranky[1]);
             });

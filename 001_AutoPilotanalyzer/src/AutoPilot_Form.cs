@@ -47,12 +47,14 @@ namespace AutoPilot_analyzer
                 }
 
                 List<string> polePovoleneZpravy = new List<string>(); //Povoleno GGA
+                double zemSirka = 0, zemDelka = 0; int satelity = 0, kvalita = 0; string cas = null;
 
                 using (StreamReader nacitac = new StreamReader(otevreniSouboru.OpenFile()))
                 {
                     while ((zprava = nacitac.ReadLine()) != null)                   //Načtení a zpracování dat NMEA zpráv
                     {
-                        if (KontrolniSoucetNMEA(zprava))
+                        // Only lines with a good checksum that also decode as a fix are kept.
+                        if (KontrolniSoucetNMEA(zprava) && DekodovaniMNEAZpravy(zprava, ref zemSirka, ref zemDelka, ref satelity, ref kvalita, ref cas))
                         {
                            polePovoleneZpravy.Add(zprava);
                         }
@@ -160,8 +162,9 @@ namespace AutoPilot_analyzer
             double zemDelkaDesetKomMin = 0;
 
             // Fields are cut at fixed column positions, so this only works for sentences laid out
-            // exactly like the recorder's GGA output. A shorter line makes Substring throw, and
-            // nothing here catches it.
+            // exactly like the recorder's GGA output. A line shorter than 54 characters does not
+            // decode.
+            if (zprava.Length < 54) return false;
             if (double.TryParse(zprava.Substring(17, 2), out zemSirkaInt) &&
                 double.TryParse(zprava.Substring(19, 11), NumberStyles.Float, CultureInfo.InvariantCulture, out zemSirkaDesetKomMin))
             {
@@ -414,8 +417,9 @@ namespace AutoPilot_analyzer
             string popisMereni = "";
             string[] data = NacteniDatZeSouboru(ref jmenoSouboru, ref popisMereni);        //Načtení dat ze souboru
 
-            // If the open dialog is cancelled, nothing is stored and the list is left unchanged.
-            if (data == null)
+            // If the open dialog is cancelled, or the file holds no fix, nothing is stored and the
+            // list is left unchanged.
+            if (data == null || data.Length == 0)
             {
                 return;
             }
@@ -427,8 +431,7 @@ namespace AutoPilot_analyzer
 
             for (int i = 0; i < data.Length; i++)                           //Dekódování souřadnic
             {
-                // The success flag is not checked, so a line that fails decoding still occupies a
-                // row with whatever values were already parsed.
+                // The success flag is not checked here: the reader keeps only lines that decode.
                 DekodovaniMNEAZpravy(data[i], ref souradnice[i, 0], ref souradnice[i, 1],
                                      ref pocetSatelitu[i], ref korekce[i],ref cas[i]);
             }
@@ -587,7 +590,8 @@ namespace AutoPilot_analyzer
         private void checkedListBoxData_SelectedIndexChanged(object sender, EventArgs e)
         {
             // All series are rebuilt from scratch, so unchecked files disappear and checked ones
-            // are redrawn once each.
+            // are redrawn once each. Clearing the list leaves no item selected and nothing to show.
+            if (checkedListBoxData.SelectedIndex < 0) return;
             ZobrazVyledky(checkedListBoxData.SelectedIndex);
             chartOdchylky.Series.Clear();
             chartOdchylky.Legends[0].CustomItems.Clear();
@@ -643,6 +647,7 @@ namespace AutoPilot_analyzer
                 // The preview runs the page handler, which changes indexOld, pocetStran and konec,
                 // so they must be reset before a real print.
                 printPreview.ShowDialog();      //Nastavení počtu stran jakož i obsahu
+                int pocetStranNahledu = pocetStran;
                 indexOld = 0;
                 pocetStran = 1;
                 konec = false;
@@ -653,9 +658,9 @@ namespace AutoPilot_analyzer
                 pDialog.Document = doc;                                         //Dialog pro tisk
                 pDialog.AllowSomePages = true;
                 pDialog.PrinterSettings.MinimumPage = 1;
-                pDialog.PrinterSettings.MaximumPage = pocetStran;
+                pDialog.PrinterSettings.MaximumPage = pocetStranNahledu;
                 pDialog.PrinterSettings.FromPage = 1;
-                pDialog.PrinterSettings.ToPage = pocetStran;
+                pDialog.PrinterSettings.ToPage = pocetStranNahledu;
                 pDialog.Document.DocumentName = "AutoPilot Analyzer";
 
                 if (pDialog.ShowDialog() == DialogResult.OK)
@@ -665,6 +670,10 @@ namespace AutoPilot_analyzer
                 indexOld = 0;
                 pocetStran = 1;
                 konec = false;
+                printPreview.Document.Dispose();
+                printPreview.Dispose();
+                pDialog.Dispose();
+                doc.Dispose();
             }
         }
 
@@ -688,7 +697,7 @@ namespace AutoPilot_analyzer
             e.Graphics.DrawString("Výstupní protokol", myFont, System.Drawing.Brushes.Black, offsetX, 90);
             e.Graphics.DrawString("Strana: " + pocetStran.ToString() + " || " + DateTime.Now.ToString("dd.MM.yyyy"),
                                                                      myFont2, System.Drawing.Brushes.Black, 650, 90);
-            e.Graphics.DrawLine(new System.Drawing.Pen(Color.Black, 2), startX, 120, koncX, 120);              //Čára pod nadpisem
+            using (Pen pero = new Pen(Color.Black, 2)) e.Graphics.DrawLine(pero, startX, 120, koncX, 120);              //Čára pod nadpisem
 
             // Pages are printed in two phases. While konec is false, text blocks are printed for
             // each file from indexOld on; after that, one page holds both charts.
@@ -713,7 +722,7 @@ namespace AutoPilot_analyzer
                     startY += posunY;
                     e.Graphics.DrawString(labelKorekce.Text, myFont2, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].Korekce.ToString(), myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].Korekce, myFont2, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
                     e.Graphics.DrawString(labelPrumerOdchylka.Text, myFont2, System.Drawing.Brushes.Black,
@@ -789,6 +798,9 @@ namespace AutoPilot_analyzer
                 konec = false;
                 e.HasMorePages = false;
             }
+            myFont.Dispose();
+            myFont1.Dispose();
+            myFont2.Dispose();
         }
     }
 }

@@ -47,13 +47,14 @@ namespace NMEA_analyzer
                     }
                 }
                 List<string> seznamDat = new List<string>();
+                double sirka = 0, delka = 0; int satelity = 0, kvalita = 0; string cas = null;
                 using (StreamReader sr = new StreamReader(openFileDialog.OpenFile()))
                 {
                     while ((data = sr.ReadLine()) != null)
                     {
-                        // Lines with a bad checksum are dropped. Only the last line starting with
-                        // '#' becomes the description.
-                        if (KontrolniSoucetNMEA(data)) { seznamDat.Add(data); }
+                        // Lines with a bad checksum, or that do not decode as a fix, are dropped.
+                        // Only the last line starting with '#' becomes the description.
+                        if (KontrolniSoucetNMEA(data) && DekodovaniMNEAZpravy(data, ref sirka, ref delka, ref satelity, ref kvalita, ref cas)) { seznamDat.Add(data); }
                         if (data.Length > 0 && data[0] == '#') { popis = data; }
 
                     }
@@ -126,13 +127,15 @@ namespace NMEA_analyzer
         }
         /// <summary>
         /// Reads fields at fixed character offsets, not by splitting on commas, so it only fits
-        /// messages whose fields have exactly the expected widths. Latitude is 2 degree digits at
-        /// 17 and 11 minute characters at 19. For example, 49 and 12.5 give 49 + 12.5/60 =
-        /// 49.2083333. Longitude is 3 degree digits at 33 and minutes at 36. The time is hhmmss at
-        /// 7.
+        /// messages whose fields have exactly the expected widths; a line shorter than 54
+        /// characters does not decode. Latitude is 2 degree digits at 17 and 11 minute characters
+        /// at 19. For example, 49 and 12.5 give 49 + 12.5/60 = 49.2083333. Longitude is 3 degree
+        /// digits at 33 and minutes at 36. The time is hhmmss at 7.
         /// </summary>
         private bool DekodovaniMNEAZpravy(string zprava, ref double zemSirkaDouble, ref double zemDelkaDouble, ref int pocetSatelitu, ref int korekce, ref string cas)
         {
+            if (zprava.Length < 54)
+                return false;
             double zemSirka = 0, zemSirkaMin = 0;
             // The minutes are parsed with the invariant culture, so '.' is their decimal separator
             // whatever the machine's culture.
@@ -241,7 +244,7 @@ namespace NMEA_analyzer
             string nazevSouboru = "";
             string popisSouboru = "";
             string[] data = NacteniDatZeSouboru(ref nazevSouboru, ref popisSouboru);
-            if (data == null) return;
+            if (data == null || data.Length == 0) return;
             double[,] souradnice = new double[data.Length,2];
             int[] pocetSatelitu = new int[data.Length];
             int[] korekce = new int[data.Length];
@@ -255,7 +258,6 @@ namespace NMEA_analyzer
             {
                 pocetS += pocetSatelitu[i];
             }
-            // An empty data array makes these averages divide by zero.
             pocetS /= pocetSatelitu.Length;
             int korekceS = 0;
             for (int i = 0; i < korekce.Length; i++)
@@ -352,10 +354,10 @@ namespace NMEA_analyzer
             chartSouradnice.ChartAreas[0].AxisY.LabelStyle.Enabled = false;
             double xrozdil = VypocetVzdalenostiDvouBodu(new double[] { Xmin, Ymin }, new double[] { Xmax, Ymin }) * 100;
             double yrozdil = VypocetVzdalenostiDvouBodu(new double[] { Xmin, Ymin }, new double[] { Xmin, Ymax }) * 100;
-            labelZDelkaMaxVysledek.Text = Math.Round(Xmax, 0) + "° " + Math.Round((Xmax - Math.Round(Xmax, 0)) * 60.0, 8) + "'";
-            labelZDelkaMinVysledek.Text = Math.Round(Xmin, 0) + "° " + Math.Round((Xmin - Math.Round(Xmin, 0)) * 60.0, 8) + "'";
-            labelZSirkaMaxVysledek.Text = Math.Round(Ymax, 0) + "° " + Math.Round((Ymax - Math.Round(Ymax, 0)) * 60.0, 8) + "'";
-            labelZSirkaMinVysledek.Text = Math.Round(Ymin, 0) + "° " + Math.Round((Ymin - Math.Round(Ymin, 0)) * 60.0, 8) + "'";
+            labelZDelkaMaxVysledek.Text = Math.Truncate(Xmax) + "° " + Math.Round((Xmax - Math.Truncate(Xmax)) * 60.0, 8) + "'";
+            labelZDelkaMinVysledek.Text = Math.Truncate(Xmin) + "° " + Math.Round((Xmin - Math.Truncate(Xmin)) * 60.0, 8) + "'";
+            labelZSirkaMaxVysledek.Text = Math.Truncate(Ymax) + "° " + Math.Round((Ymax - Math.Truncate(Ymax)) * 60.0, 8) + "'";
+            labelZSirkaMinVysledek.Text = Math.Truncate(Ymin) + "° " + Math.Round((Ymin - Math.Truncate(Ymin)) * 60.0, 8) + "'";
             double Xrozsah = Xmax - Xmin;
             double Yrozsah = Ymax - Ymin;
             int pocetNulX = 1; 
@@ -404,6 +406,8 @@ namespace NMEA_analyzer
         /// </summary>
         private void checkedListBoxData_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Clearing the list leaves no item selected, and there is nothing to show.
+            if (checkedListBoxData.SelectedIndex < 0) return;
             ZobrazVyledky(checkedListBoxData.SelectedIndex);
             chartSouradnice.Series.Clear();
             chartSouradnice.Legends[0].CustomItems.Clear();
@@ -487,8 +491,9 @@ namespace NMEA_analyzer
             if (printPreviewDialog.Controls[1] is ToolStrip lista) ((ToolStripButton)lista.Items[0]).Enabled = false;
             printPreviewDialog.Document = docPrint;
             // The preview pass runs the page handler once and leaves the page count in pocetStran,
-            // which the print dialog uses as its maximum page.
+            // kept in pocetStranNahledu for the print dialog's maximum page.
             printPreviewDialog.ShowDialog();
+            int pocetStranNahledu = pocetStran;
             // The page state must be reset before the second document is printed. Otherwise it
             // would resume after the last preview page.
             indexOld = 0;
@@ -499,9 +504,9 @@ namespace NMEA_analyzer
             printDialog.Document = docPrint;
             printDialog.AllowSomePages = true;
             printDialog.PrinterSettings.MinimumPage = 1;
-            printDialog.PrinterSettings.MaximumPage = pocetStran;
+            printDialog.PrinterSettings.MaximumPage = pocetStranNahledu;
             printDialog.PrinterSettings.FromPage = 1;
-            printDialog.PrinterSettings.ToPage = pocetStran;
+            printDialog.PrinterSettings.ToPage = pocetStranNahledu;
             printDialog.Document.DocumentName = "NMAE Analyzer";
             if (printDialog.ShowDialog() == DialogResult.OK)
             {
@@ -511,6 +516,10 @@ namespace NMEA_analyzer
             indexOld = 0;
             pocetStran = 1;
             konec = false;
+            printPreviewDialog.Document.Dispose();
+            printPreviewDialog.Dispose();
+            printDialog.Dispose();
+            docPrint.Dispose();
         }
         void docPrint_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -531,7 +540,7 @@ namespace NMEA_analyzer
             e.Graphics.DrawString("NMEA Analyzer", Courier10Heading, Brushes.Black, sloupec, 60);
             e.Graphics.DrawString("Výstupní protokol", Courier10Bold, Brushes.Black, sloupec, 90);
             e.Graphics.DrawString("Strana: " + pocetStran.ToString() + " || " + System.DateTime.Now.ToString("dd.MM.yyyy"), Courier8Regular, Brushes.Black, 650, 90);
-            e.Graphics.DrawLine(new Pen(Color.Black, 2), left, posunHlavicka - 80, right, posunHlavicka - 80);
+            using (Pen pero = new Pen(Color.Black, 2)) e.Graphics.DrawLine(pero, left, posunHlavicka - 80, right, posunHlavicka - 80);
             if (!konec)
             {
                 // indexOld is the first recording still to be drawn, so a page that overflows
@@ -551,7 +560,7 @@ namespace NMEA_analyzer
                     top += count;
 
                     e.Graphics.DrawString(labelKorekce.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(vysledky[i].Korekce.ToString(), Courier8Regular, Brushes.Black, posunSloupec, top);
+                    e.Graphics.DrawString(vysledky[i].Korekce, Courier8Regular, Brushes.Black, posunSloupec, top);
                     top += count;
 
                     e.Graphics.DrawString(labelPrumerOdchylka.Text, Courier8Regular, Brushes.Black, sloupec, top);
@@ -632,6 +641,9 @@ namespace NMEA_analyzer
                 konec = false;
                 e.HasMorePages = false;
             }
+            Courier10Bold.Dispose();
+            Courier10Heading.Dispose();
+            Courier8Regular.Dispose();
         }
     }
 }
