@@ -30,10 +30,7 @@ namespace Analyzers.Tests
                 Assert.Equal("RTK integer", Okna.Vlastnost<string>(prvni, "Korekce"));
                 Assert.Equal("RTK float", Okna.Vlastnost<string>(vysledky[1], "Korekce"));
 
-                Okna.PridatZrusit(okno);
-                Okna.Pridat(okno, "bezfixu.dat");
-                Assert.Equal(2, seznam.Items.Count);
-                Assert.Null(vysledky[2]);
+                Okna.PridatNic(okno);
             }, "jizda1.dat", "jizda2.dat");
         }
 

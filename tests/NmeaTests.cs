@@ -30,10 +30,7 @@ namespace Analyzers.Tests
                 Assert.Equal("DGPS", Okna.Vlastnost<string>(prvni, "Korekce"));
                 Assert.Equal("GPS", Okna.Vlastnost<string>(vysledky[1], "Korekce"));
 
-                Okna.PridatZrusit(okno);
-                Okna.Pridat(okno, "bezfixu.dat");
-                Assert.Equal(2, seznam.Items.Count);
-                Assert.Null(vysledky[2]);
+                Okna.PridatNic(okno);
             }, "staticA.dat", "staticB.dat");
         }
 

@@ -130,14 +130,20 @@ namespace Analyzers.Tests
             }
         }
 
-        /// <summary>Clicks Přidat and cancels the open dialog; the list must stay as it was.</summary>
-        public static void PridatZrusit(Form okno)
+        /// <summary>
+        /// Clicks Přidat and cancels the open dialog, then adds a file without a fix; after each the
+        /// list must stay as it was and the next result slot empty.
+        /// </summary>
+        public static void PridatNic(Form okno)
         {
             CheckedListBox seznam = Pole<CheckedListBox>(okno, "checkedListBoxData");
             int pocet = seznam.Items.Count;
             Odpovedet(okno, dialog => ((Button)dialog.CancelButton).PerformClick());
             Kliknout(okno, "buttonPridat_Click");
             Assert.Equal(pocet, seznam.Items.Count);
+            Pridat(okno, "bezfixu.dat");
+            Assert.Equal(pocet, seznam.Items.Count);
+            Assert.Null(Pole<object[]>(okno, "vysledky")[pocet]);
         }
 
         /// <summary>Checks every file in the list, then selects one, which runs the selection handler.</summary>
