@@ -84,7 +84,7 @@ namespace Analyzers.Tests
                 Assert.Equal(2, (double)regrese[1], 9);
                 Assert.Equal(1, (double)regrese[2], 9);
 
-                // A line along the meridian, as ZpraocovatData passes it (first fix, last fix), and fixes 1 m east and west.
+                // A line along the meridian, as ZpracovatData passes it (first fix, last fix), and fixes 1 m east and west.
                 double[] jih = { 49.2, 16.6 }, sever = { 49.21, 16.6 };
                 double metrVychod = 1 / 72878.0;
                 double vychod = (double)Okna.Zavolat(okno, "VypocetOdchylkyOdPrimky", jih, sever, new[] { 49.205, 16.6 + metrVychod });

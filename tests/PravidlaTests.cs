@@ -33,7 +33,7 @@ namespace Analyzers.Tests
             Okna.SFormularem(formular, okno =>
             {
                 object[] pole = { Dobra, 0.0, 0.0, 0, 0, "" };
-                Assert.True((bool)Okna.Zavolat(okno, "DekodovaniMNEAZpravy", pole));
+                Assert.True((bool)Okna.Zavolat(okno, "DekodovaniNMEAZpravy", pole));
                 Assert.Equal(49 + 12.00001079 / 60, (double)pole[1], 12);
                 Assert.Equal(16.6, (double)pole[2], 12);
                 Assert.Equal(6, pole[3]);

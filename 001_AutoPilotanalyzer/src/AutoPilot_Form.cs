@@ -54,7 +54,7 @@ namespace AutoPilot_analyzer
                     while ((zprava = nacitac.ReadLine()) != null)                   //Načtení a zpracování dat NMEA zpráv
                     {
                         // Only lines with a good checksum that also decode as a fix are kept.
-                        if (KontrolniSoucetNMEA(zprava) && DekodovaniMNEAZpravy(zprava, ref zemSirka, ref zemDelka, ref satelity, ref kvalita, ref cas))
+                        if (KontrolniSoucetNMEA(zprava) && DekodovaniNMEAZpravy(zprava, ref zemSirka, ref zemDelka, ref satelity, ref kvalita, ref cas))
                         {
                            polePovoleneZpravy.Add(zprava);
                         }
@@ -152,7 +152,7 @@ namespace AutoPilot_analyzer
         /// false chybějící data
         /// true úspěšné dekódování
         /// </returns>
-        private bool DekodovaniMNEAZpravy(string zprava,ref double zemSirkaDouble,ref double zemDelkaDouble,
+        private bool DekodovaniNMEAZpravy(string zprava,ref double zemSirkaDouble,ref double zemDelkaDouble,
                                          ref int pocetSatelitu, ref int korekce,ref string cas)
         {
             double zemSirkaInt = 0;                     //Uložení souřadnic ve tvaru stupně+minuty.desetiny minuty
@@ -189,7 +189,7 @@ namespace AutoPilot_analyzer
             }
 
             // The one-digit fix quality field drives the correction labels switched on in
-            // ZpraocovatData.
+            // ZpracovatData.
             if (!int.TryParse(zprava.Substring(50, 1), out korekce))
             {
                 return false;
@@ -389,7 +389,7 @@ namespace AutoPilot_analyzer
         /// </summary>
         /// <param name="souradnice"></param>
         /// <returns>Souřadnice středu </returns>
-        private double[] StredSoradnic(double[,] souradnice)
+        private double[] StredSouradnic(double[,] souradnice)
         {
             double[] stred = new double[2];
             for (int i = 0; i < souradnice.Length / 2; i++)
@@ -409,7 +409,7 @@ namespace AutoPilot_analyzer
         /// Zpracovává data。Nakonci metody uloží dany do struktury.
         /// </summary>
         /// <param name="index"></param>
-        private void ZpraocovatData(int index)
+        private void ZpracovatData(int index)
         {
             // index is the slot in vysledky. The file name is appended to the list only at the
             // end, so list position and slot stay equal.
@@ -432,7 +432,7 @@ namespace AutoPilot_analyzer
             for (int i = 0; i < data.Length; i++)                           //Dekódování souřadnic
             {
                 // The success flag is not checked here: the reader keeps only lines that decode.
-                DekodovaniMNEAZpravy(data[i], ref souradnice[i, 0], ref souradnice[i, 1],
+                DekodovaniNMEAZpravy(data[i], ref souradnice[i, 0], ref souradnice[i, 1],
                                      ref pocetSatelitu[i], ref korekce[i],ref cas[i]);
             }
             float pocetSatelituVysledek=0;
@@ -482,7 +482,7 @@ namespace AutoPilot_analyzer
                 //Výpočet vzdálenosti mezi prvním a posledním bodem
                                                                       new double[]{ souradnice[souradnice.Length / 2 - 1 , 0] ,
                                                                                     souradnice[souradnice.Length / 2 - 1 , 1] }),1);  
-            vysledky[index].StredSouradnic = StredSoradnic(souradnice);
+            vysledky[index].StredSouradnic = StredSouradnic(souradnice);
             vysledky[index].Popis = popisMereni;
             // Written as "< min ; max >" with both ends rounded to 0.1 cm.
             vysledky[index].Extrem = "< " + Math.Round(odchylky.Min(), 1) + " ; " + Math.Round(odchylky.Max(), 1) + " >";
@@ -506,10 +506,10 @@ namespace AutoPilot_analyzer
         /// Zobrazuje výsledky.
         /// </summary>
         /// <param name="index">Index ze struktury</param>
-        private void ZobrazVyledky(int index)
+        private void ZobrazVysledky(int index)
         {
             // Reads from the slot matching the list index, so the slot must have been filled by
-            // ZpraocovatData.
+            // ZpracovatData.
             labelPocetSatelituVyledek.Text = Math.Round(vysledky[index].PocetSatelitu, 1).ToString();
             labelUjetaVzdalenostVysledek.Text = vysledky[index].UjetaVzadenost.ToString() + " m";
             labelExtremVysledky.Text = vysledky[index].Extrem + " cm";
@@ -523,7 +523,7 @@ namespace AutoPilot_analyzer
         /// <summary>
         /// Vykreslí grafy
         /// </summary>
-        private void ZpbrazGrafy(int index)
+        private void ZobrazGrafy(int index)
         {
             string pomStrana = vysledky[index].JmenoSouboru;
             // Series are keyed by file name, so two loaded files with the same name share one
@@ -592,14 +592,14 @@ namespace AutoPilot_analyzer
             // All series are rebuilt from scratch, so unchecked files disappear and checked ones
             // are redrawn once each. Clearing the list leaves no item selected and nothing to show.
             if (checkedListBoxData.SelectedIndex < 0) return;
-            ZobrazVyledky(checkedListBoxData.SelectedIndex);
+            ZobrazVysledky(checkedListBoxData.SelectedIndex);
             chartOdchylky.Series.Clear();
             chartOdchylky.Legends[0].CustomItems.Clear();
             chartRozdeleni.Series.Clear();
             chartRozdeleni.Legends[0].CustomItems.Clear();
             for (int i = 0; i < checkedListBoxData.CheckedIndices.Count; i++)
             {
-                ZpbrazGrafy(checkedListBoxData.CheckedIndices[i]);
+                ZobrazGrafy(checkedListBoxData.CheckedIndices[i]);
             }
         }
 
@@ -609,7 +609,7 @@ namespace AutoPilot_analyzer
             // cleared.
             if (checkedListBoxData.Items.Count < vysledky.Length)
             {
-                ZpraocovatData(checkedListBoxData.Items.Count);
+                ZpracovatData(checkedListBoxData.Items.Count);
             }
         }
 

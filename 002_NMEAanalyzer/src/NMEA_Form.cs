@@ -54,7 +54,7 @@ namespace NMEA_analyzer
                     {
                         // Lines with a bad checksum, or that do not decode as a fix, are dropped.
                         // Only the last line starting with '#' becomes the description.
-                        if (KontrolniSoucetNMEA(data) && DekodovaniMNEAZpravy(data, ref sirka, ref delka, ref satelity, ref kvalita, ref cas)) { seznamDat.Add(data); }
+                        if (KontrolniSoucetNMEA(data) && DekodovaniNMEAZpravy(data, ref sirka, ref delka, ref satelity, ref kvalita, ref cas)) { seznamDat.Add(data); }
                         if (data.Length > 0 && data[0] == '#') { popis = data; }
 
                     }
@@ -132,7 +132,7 @@ namespace NMEA_analyzer
         /// at 19. For example, 49 and 12.5 give 49 + 12.5/60 = 49.2083333. Longitude is 3 degree
         /// digits at 33 and minutes at 36. The time is hhmmss at 7.
         /// </summary>
-        private bool DekodovaniMNEAZpravy(string zprava, ref double zemSirkaDouble, ref double zemDelkaDouble, ref int pocetSatelitu, ref int korekce, ref string cas)
+        private bool DekodovaniNMEAZpravy(string zprava, ref double zemSirkaDouble, ref double zemDelkaDouble, ref int pocetSatelitu, ref int korekce, ref string cas)
         {
             if (zprava.Length < 54)
                 return false;
@@ -150,7 +150,7 @@ namespace NMEA_analyzer
                 return false;
             if (!int.TryParse(zprava.Substring(52, 2), out pocetSatelitu))
                 return false;
-            // The single digit at 50 is the fix quality mapped to a text label in ZpraocovatData.
+            // The single digit at 50 is the fix quality mapped to a text label in ZpracovatData.
             // The satellite count is the two digits at 52.
             if (!int.TryParse(zprava.Substring(50, 1), out korekce))
                 return false;
@@ -223,7 +223,7 @@ namespace NMEA_analyzer
         /// {mean of column 1, mean of column 0}, the same order the callers use for each point. An
         /// empty array gives NaN from 0/0.
         /// </summary>
-        private double[] StredSoradnic(double[,] souradnice)
+        private double[] StredSouradnic(double[,] souradnice)
         {
             double[] soucet = new double[2];
             for (int i = 0; i < souradnice.Length / 2; i++)
@@ -239,7 +239,7 @@ namespace NMEA_analyzer
         /// Fills slot index of vysledky. The caller passes the current list count, so slot i always
         /// matches list item i.
         /// </summary>
-        private void ZpraocovatData(int index)
+        private void ZpracovatData(int index)
         {
             string nazevSouboru = "";
             string popisSouboru = "";
@@ -251,7 +251,7 @@ namespace NMEA_analyzer
             string[] cas = new string[data.Length];
             for (int i = 0; i < data.Length; i++)
             {
-                DekodovaniMNEAZpravy(data[i], ref souradnice[i,0], ref souradnice[i,1], ref pocetSatelitu[i], ref korekce[i], ref cas[i]);
+                DekodovaniNMEAZpravy(data[i], ref souradnice[i,0], ref souradnice[i,1], ref pocetSatelitu[i], ref korekce[i], ref cas[i]);
             }
             float pocetS = 0;
             for (int i = 0; i < pocetSatelitu.Length; i++)
@@ -269,12 +269,12 @@ namespace NMEA_analyzer
             // Korekce unset.
             korekceS /= korekce.Length;
             double[] odchylky = new double[data.Length];
-            double[] stredSoradnic = StredSoradnic(souradnice);
+            double[] stredSouradnic = StredSouradnic(souradnice);
             for (int i = 0; i < data.Length; i++)
             {
                 // Deviations are distances from the mean position, converted from metres to
                 // centimetres.
-                odchylky[i] = VypocetVzdalenostiDvouBodu(stredSoradnic,new double [] { souradnice[i,1],souradnice[i,0]});
+                odchylky[i] = VypocetVzdalenostiDvouBodu(stredSouradnic,new double [] { souradnice[i,1],souradnice[i,0]});
                 odchylky[i] *= 100;
             }
             vysledky[index] = new Vysledky(data.Length);
@@ -284,7 +284,7 @@ namespace NMEA_analyzer
             vysledky[index].SmerodatnaOdchylka = (float)VypocetSmerodatneOdchylky(odchylky);
             vysledky[index].PrumernaOdchylka = (float)VypocetPrumerneOdchylky(odchylky);
             vysledky[index].JmenoSouboru = nazevSouboru;
-            vysledky[index].StredSouradnic = stredSoradnic;
+            vysledky[index].StredSouradnic = stredSouradnic;
             vysledky[index].Popis = popisSouboru;
             // Only the first and last time strings are used, so the range reflects file order.
             // Each string needs at least six characters.
@@ -307,7 +307,7 @@ namespace NMEA_analyzer
             checkedListBoxData.Items.Add(nazevSouboru);
 
         }
-        private void ZobrazVyledky(int index)
+        private void ZobrazVysledky(int index)
         {
             labelPocetSatelituVyledek.Text = Math.Round(vysledky[index].PocetSatelitu,1).ToString();
             labelNazevSouboryVysledek.Text = vysledky[index].JmenoSouboru;
@@ -322,7 +322,7 @@ namespace NMEA_analyzer
         /// one selection pass, so the axes cover all checked recordings. The caller resets them
         /// afterwards. Starting at 0 and 360 lets the first point replace them.
         /// </summary>
-        private void ZpbrazGrafy(int index)
+        private void ZobrazGrafy(int index)
         {
             string jmenoSeriesGrafu = vysledky[index].JmenoSouboru;
             if (chartSouradnice.Series.IsUniqueName(jmenoSeriesGrafu))
@@ -408,12 +408,12 @@ namespace NMEA_analyzer
         {
             // Clearing the list leaves no item selected, and there is nothing to show.
             if (checkedListBoxData.SelectedIndex < 0) return;
-            ZobrazVyledky(checkedListBoxData.SelectedIndex);
+            ZobrazVysledky(checkedListBoxData.SelectedIndex);
             chartSouradnice.Series.Clear();
             chartSouradnice.Legends[0].CustomItems.Clear();
             for (int i = 0; i < checkedListBoxData.CheckedIndices.Count; i++)
             {
-                ZpbrazGrafy(checkedListBoxData.CheckedIndices[i]);
+                ZobrazGrafy(checkedListBoxData.CheckedIndices[i]);
             }
            
             // The extents are reset after drawing so the next selection recomputes them from
@@ -458,7 +458,7 @@ namespace NMEA_analyzer
             // are kept.
             if (checkedListBoxData.Items.Count < vysledky.Length)
             {
-                ZpraocovatData(checkedListBoxData.Items.Count);
+                ZpracovatData(checkedListBoxData.Items.Count);
             }
         }
 
