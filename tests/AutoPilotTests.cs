@@ -23,7 +23,7 @@ namespace Analyzers.Tests
                 Assert.Equal(0, Okna.Vlastnost<float>(prvni, "PrumernaOdchylka"), 1);
                 Assert.InRange(Okna.Vlastnost<float>(prvni, "SmerodatnaOdchylka"), 2.5f, 4.5f);
                 Assert.Equal("< " + (-3.7) + " ; " + 3.7 + " >", Okna.Vlastnost<string>(prvni, "Extrem"));
-                Assert.Equal(11f, Okna.Vlastnost<float>(prvni, "UjetaVzadenost"));
+                Assert.Equal(11f, Okna.Vlastnost<float>(prvni, "UjetaVzdalenost"));
                 Assert.Equal(9.5f, Okna.Vlastnost<float>(prvni, "PocetSatelitu"));
                 Assert.Equal("od 10:00:00 do 10:00:11", Okna.Vlastnost<string>(prvni, "Cas"));
                 Assert.Equal("# Prvni jizda", Okna.Vlastnost<string>(prvni, "Popis"));
@@ -41,11 +41,11 @@ namespace Analyzers.Tests
             {
                 CheckedListBox seznam = Okna.ZaskrtnoutVseAVybrat(okno, 1);
 
-                Assert.Equal("jizda2.dat", Okna.Pole<Label>(okno, "labelNazevSouboryVysledek").Text);
+                Assert.Equal("jizda2.dat", Okna.Pole<Label>(okno, "labelNazevSouboruVysledek").Text);
                 Assert.Equal("# Druha jizda", Okna.Pole<Label>(okno, "labelPopisVysledek").Text);
                 Assert.Equal("RTK float", Okna.Pole<Label>(okno, "labelKorekceVysledek").Text);
                 Assert.Equal("11 m", Okna.Pole<Label>(okno, "labelUjetaVzdalenostVysledek").Text);
-                Assert.Equal(7.5.ToString(), Okna.Pole<Label>(okno, "labelPocetSatelituVyledek").Text);
+                Assert.Equal(7.5.ToString(), Okna.Pole<Label>(okno, "labelPocetSatelituVysledek").Text);
                 Chart odchylky = Okna.Pole<Chart>(okno, "chartOdchylky");
                 Chart rozdeleni = Okna.Pole<Chart>(okno, "chartRozdeleni");
                 Assert.Equal(2, odchylky.Series.Count);
@@ -55,7 +55,7 @@ namespace Analyzers.Tests
 
                 seznam.SetItemChecked(0, false);
                 seznam.SelectedIndex = 0;
-                Assert.Equal("jizda1.dat", Okna.Pole<Label>(okno, "labelNazevSouboryVysledek").Text);
+                Assert.Equal("jizda1.dat", Okna.Pole<Label>(okno, "labelNazevSouboruVysledek").Text);
                 Assert.Equal(new[] { "jizda2.dat" }, odchylky.Series.Select(s => s.Name));
             }, "jizda1.dat", "jizda2.dat");
         }

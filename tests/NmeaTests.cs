@@ -41,7 +41,7 @@ namespace Analyzers.Tests
             {
                 Okna.ZaskrtnoutVseAVybrat(okno, 1);
 
-                Assert.Equal("staticB.dat", Okna.Pole<Label>(okno, "labelNazevSouboryVysledek").Text);
+                Assert.Equal("staticB.dat", Okna.Pole<Label>(okno, "labelNazevSouboruVysledek").Text);
                 Assert.Equal("GPS", Okna.Pole<Label>(okno, "labelKorekceVysledek").Text);
                 Chart graf = Okna.Pole<Chart>(okno, "chartSouradnice");
                 Assert.Equal(new[] { "staticA.dat", "staticB.dat" }, graf.Series.Select(s => s.Name));

@@ -478,7 +478,7 @@ namespace AutoPilot_analyzer
             vysledky[index].JmenoSouboru = jmenoSouboru;
             // This is the straight distance between the first and last fix, not the length of the
             // driven path, and it is rounded to 0.1 m.
-            vysledky[index].UjetaVzadenost = (float)Math.Round(VypocetVzdalenostiDvouBodu(new double[]{ souradnice[0, 0],souradnice[0, 1]} ,
+            vysledky[index].UjetaVzdalenost = (float)Math.Round(VypocetVzdalenostiDvouBodu(new double[]{ souradnice[0, 0],souradnice[0, 1]} ,
                 //Výpočet vzdálenosti mezi prvním a posledním bodem
                                                                       new double[]{ souradnice[souradnice.Length / 2 - 1 , 0] ,
                                                                                     souradnice[souradnice.Length / 2 - 1 , 1] }),1);  
@@ -510,10 +510,10 @@ namespace AutoPilot_analyzer
         {
             // Reads from the slot matching the list index, so the slot must have been filled by
             // ZpracovatData.
-            labelPocetSatelituVyledek.Text = Math.Round(vysledky[index].PocetSatelitu, 1).ToString();
-            labelUjetaVzdalenostVysledek.Text = vysledky[index].UjetaVzadenost.ToString() + " m";
+            labelPocetSatelituVysledek.Text = Math.Round(vysledky[index].PocetSatelitu, 1).ToString();
+            labelUjetaVzdalenostVysledek.Text = vysledky[index].UjetaVzdalenost.ToString() + " m";
             labelExtremVysledky.Text = vysledky[index].Extrem + " cm";
-            labelNazevSouboryVysledek.Text = vysledky[index].JmenoSouboru;
+            labelNazevSouboruVysledek.Text = vysledky[index].JmenoSouboru;
             labelPrumerOdchylkaVysledek.Text = Math.Round(vysledky[index].PrumernaOdchylka, 3).ToString() + " cm";
             labelSmerodatnaOdchylkaVysledek.Text = Math.Round(vysledky[index].SmerodatnaOdchylka, 3).ToString() + " cm";
             labelCasVysledek.Text = vysledky[index].Cas;
@@ -742,7 +742,7 @@ namespace AutoPilot_analyzer
                     startY += posunY;
                     e.Graphics.DrawString(labelUjetaVzdalenost.Text, myFont2, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].UjetaVzadenost+" m", myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].UjetaVzdalenost+" m", myFont2, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
                     e.Graphics.DrawString(labelPocetSatelitu.Text, myFont2, System.Drawing.Brushes.Black,

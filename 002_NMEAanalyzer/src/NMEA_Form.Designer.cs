@@ -39,9 +39,9 @@ namespace NMEA_analyzer
             this.labelCas = new System.Windows.Forms.Label();
             this.labelKorekceVysledek = new System.Windows.Forms.Label();
             this.labelKorekce = new System.Windows.Forms.Label();
-            this.labelPocetSatelituVyledek = new System.Windows.Forms.Label();
+            this.labelPocetSatelituVysledek = new System.Windows.Forms.Label();
             this.labelPocetSatelitu = new System.Windows.Forms.Label();
-            this.labelNazevSouboryVysledek = new System.Windows.Forms.Label();
+            this.labelNazevSouboruVysledek = new System.Windows.Forms.Label();
             this.labelNazevSouboru = new System.Windows.Forms.Label();
             this.labelSmerodatnaOdchylkaVysledek = new System.Windows.Forms.Label();
             this.labelPrumerOdchylkaVysledek = new System.Windows.Forms.Label();
@@ -77,9 +77,9 @@ namespace NMEA_analyzer
             this.groupBox1.Controls.Add(this.labelCas);
             this.groupBox1.Controls.Add(this.labelKorekceVysledek);
             this.groupBox1.Controls.Add(this.labelKorekce);
-            this.groupBox1.Controls.Add(this.labelPocetSatelituVyledek);
+            this.groupBox1.Controls.Add(this.labelPocetSatelituVysledek);
             this.groupBox1.Controls.Add(this.labelPocetSatelitu);
-            this.groupBox1.Controls.Add(this.labelNazevSouboryVysledek);
+            this.groupBox1.Controls.Add(this.labelNazevSouboruVysledek);
             this.groupBox1.Controls.Add(this.labelNazevSouboru);
             this.groupBox1.Controls.Add(this.labelSmerodatnaOdchylkaVysledek);
             this.groupBox1.Controls.Add(this.labelPrumerOdchylkaVysledek);
@@ -146,14 +146,14 @@ namespace NMEA_analyzer
             this.labelKorekce.TabIndex = 10;
             this.labelKorekce.Text = "Korekce:";
             // 
-            // labelPocetSatelituVyledek
+            // labelPocetSatelituVysledek
             // 
-            this.labelPocetSatelituVyledek.AutoSize = true;
-            this.labelPocetSatelituVyledek.Location = new System.Drawing.Point(139, 131);
-            this.labelPocetSatelituVyledek.Name = "labelPocetSatelituVyledek";
-            this.labelPocetSatelituVyledek.Size = new System.Drawing.Size(13, 13);
-            this.labelPocetSatelituVyledek.TabIndex = 9;
-            this.labelPocetSatelituVyledek.Text = "0";
+            this.labelPocetSatelituVysledek.AutoSize = true;
+            this.labelPocetSatelituVysledek.Location = new System.Drawing.Point(139, 131);
+            this.labelPocetSatelituVysledek.Name = "labelPocetSatelituVysledek";
+            this.labelPocetSatelituVysledek.Size = new System.Drawing.Size(13, 13);
+            this.labelPocetSatelituVysledek.TabIndex = 9;
+            this.labelPocetSatelituVysledek.Text = "0";
             // 
             // labelPocetSatelitu
             // 
@@ -164,14 +164,14 @@ namespace NMEA_analyzer
             this.labelPocetSatelitu.TabIndex = 8;
             this.labelPocetSatelitu.Text = "Počet satelitů (průměr):";
             // 
-            // labelNazevSouboryVysledek
+            // labelNazevSouboruVysledek
             // 
-            this.labelNazevSouboryVysledek.AutoSize = true;
-            this.labelNazevSouboryVysledek.Location = new System.Drawing.Point(139, 23);
-            this.labelNazevSouboryVysledek.Name = "labelNazevSouboryVysledek";
-            this.labelNazevSouboryVysledek.Size = new System.Drawing.Size(12, 13);
-            this.labelNazevSouboryVysledek.TabIndex = 7;
-            this.labelNazevSouboryVysledek.Text = "x";
+            this.labelNazevSouboruVysledek.AutoSize = true;
+            this.labelNazevSouboruVysledek.Location = new System.Drawing.Point(139, 23);
+            this.labelNazevSouboruVysledek.Name = "labelNazevSouboruVysledek";
+            this.labelNazevSouboruVysledek.Size = new System.Drawing.Size(12, 13);
+            this.labelNazevSouboruVysledek.TabIndex = 7;
+            this.labelNazevSouboruVysledek.Text = "x";
             // 
             // labelNazevSouboru
             // 
@@ -432,9 +432,9 @@ namespace NMEA_analyzer
         private System.Windows.Forms.Label labelPrumerOdchylkaVysledek;
         private System.Windows.Forms.Label labelSmerodatnaOdchylka;
         private System.Windows.Forms.Label labelPrumerOdchylka;
-        private System.Windows.Forms.Label labelPocetSatelituVyledek;
+        private System.Windows.Forms.Label labelPocetSatelituVysledek;
         private System.Windows.Forms.Label labelPocetSatelitu;
-        private System.Windows.Forms.Label labelNazevSouboryVysledek;
+        private System.Windows.Forms.Label labelNazevSouboruVysledek;
         private System.Windows.Forms.Label labelNazevSouboru;
         private System.Windows.Forms.Label labelKorekceVysledek;
         private System.Windows.Forms.Label labelKorekce;

@@ -309,8 +309,8 @@ namespace NMEA_analyzer
         }
         private void ZobrazVysledky(int index)
         {
-            labelPocetSatelituVyledek.Text = Math.Round(vysledky[index].PocetSatelitu,1).ToString();
-            labelNazevSouboryVysledek.Text = vysledky[index].JmenoSouboru;
+            labelPocetSatelituVysledek.Text = Math.Round(vysledky[index].PocetSatelitu,1).ToString();
+            labelNazevSouboruVysledek.Text = vysledky[index].JmenoSouboru;
             labelPrumerOdchylkaVysledek.Text = Math.Round(vysledky[index].PrumernaOdchylka, 3).ToString() + " cm";
             labelSmerodatnaOdchylkaVysledek.Text = Math.Round(vysledky[index].SmerodatnaOdchylka, 3).ToString() + " cm";
             labelCasVysledek.Text = vysledky[index].Cas;

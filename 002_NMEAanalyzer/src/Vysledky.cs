@@ -21,7 +21,7 @@ namespace NMEA_analyzer
         private int delkaDat; //pocet_nactenych. Pocet radku kterych se zabýváme
         private string korekce; //DGPS
         private string extrem; //Max, min, přemístění
-        private float ujetaVzadenost = 0;
+        private float ujetaVzdalenost = 0;
 
         public float PocetSatelitu { get => pocetSatelitu; set => pocetSatelitu = value; }
         public string JmenoSouboru { get => jmenoSouboru; set => jmenoSouboru = value; }
@@ -40,7 +40,7 @@ namespace NMEA_analyzer
         public int DelkaDat { get => souradnice.Length/2; } //Protože mám 2 hodnoty na jeden měřiný bod
         public string Korekce { get => korekce; set => korekce = value; }
         public string Extrem { get => extrem; set => extrem = value; }
-        public float UjetaVzadenost { get => ujetaVzadenost; set => ujetaVzadenost = value; }
+        public float UjetaVzdalenost { get => ujetaVzdalenost; set => ujetaVzdalenost = value; }
 
         /// <summary>
         /// Inicializuje délku seznamu hodnot
