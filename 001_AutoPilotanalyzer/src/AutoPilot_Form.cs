@@ -155,29 +155,29 @@ namespace AutoPilot_analyzer
         private bool DekodovaniNMEAZpravy(string zprava,ref double zemSirkaDouble,ref double zemDelkaDouble,
                                          ref int pocetSatelitu, ref int korekce,ref string cas)
         {
-            double zemSirkaInt = 0;                     //Uložení souřadnic ve tvaru stupně+minuty.desetiny minuty
-            double zemSirkaDesetKomMin = 0;
+            double zemSirka = 0;                     //Uložení souřadnic ve tvaru stupně+minuty.desetiny minuty
+            double zemSirkaMin = 0;
 
-            double zemDelkaInt = 0;
-            double zemDelkaDesetKomMin = 0;
+            double zemDelka = 0;
+            double zemDelkaMin = 0;
 
             // Fields are cut at fixed column positions, so this only works for sentences laid out
             // exactly like the recorder's GGA output. A line shorter than 54 characters does not
             // decode.
             if (zprava.Length < 54) return false;
-            if (double.TryParse(zprava.Substring(17, 2), out zemSirkaInt) &&
-                double.TryParse(zprava.Substring(19, 11), NumberStyles.Float, CultureInfo.InvariantCulture, out zemSirkaDesetKomMin))
+            if (double.TryParse(zprava.Substring(17, 2), out zemSirka) &&
+                double.TryParse(zprava.Substring(19, 11), NumberStyles.Float, CultureInfo.InvariantCulture, out zemSirkaMin))
             {
                 // Degrees plus minutes over 60. For example, 49 and 30.0 give 49.5 degrees.
-                zemSirkaDouble = zemSirkaInt + zemSirkaDesetKomMin / 60.0;      //Převod na jednodušší podobu čísla 
+                zemSirkaDouble = zemSirka + zemSirkaMin / 60.0;      //Převod na jednodušší podobu čísla 
             }
             else return false;
 
             // Longitude has three degree digits, latitude only two, so the offsets differ.
-            if (double.TryParse(zprava.Substring(33, 3), out zemDelkaInt) &&
-                double.TryParse(zprava.Substring(36, 11), NumberStyles.Float, CultureInfo.InvariantCulture, out zemDelkaDesetKomMin))
+            if (double.TryParse(zprava.Substring(33, 3), out zemDelka) &&
+                double.TryParse(zprava.Substring(36, 11), NumberStyles.Float, CultureInfo.InvariantCulture, out zemDelkaMin))
             {
-                zemDelkaDouble = zemDelkaInt + zemDelkaDesetKomMin / 60;        //Převod na jednodušší podobu čísla 
+                zemDelkaDouble = zemDelka + zemDelkaMin / 60;        //Převod na jednodušší podobu čísla 
             }
             else return false;
 
@@ -304,85 +304,85 @@ namespace AutoPilot_analyzer
         {
             // Each point is [latitude, longitude] in degrees. The routine is the iterative inverse
             // solution on the WGS 84 ellipsoid.
-            double z_a = bodA[0], z_d = bodA[1];                        //Víceméně metoda převzata a modifikována z  DodatkyM.pdf 
-            double z_c = bodB[0], z_b = bodB[1];
+            double lat1 = bodA[0], lon1 = bodA[1];                        //Víceméně metoda převzata a modifikována z  DodatkyM.pdf 
+            double lat2 = bodB[0], lon2 = bodB[1];
                                                                             
             // WGS 84 semi-major axis a, semi-minor axis b and flattening f, in metres.
             double prvniPolomerElipsoidu = 6378137;
             double vedlejsiPolomerElipsoidu = 6356752.314245;
 
-            double param_pv_elipsoid = 1 / 298.257223563;
+            double zplosteniElipsoidu = 1 / 298.257223563;
 
-            double z_radian = Math.PI / 180;
+            double stupenVRadianech = Math.PI / 180;
 
-            double L = (z_b - z_d) * z_radian;
+            double L = (lon2 - lon1) * stupenVRadianech;
             // Reduced latitudes, tan U = (1 - f) tan φ.
-            double U_1 = Math.Atan((1 - param_pv_elipsoid) * Math.Tan(z_a * z_radian));
-            double U_2 = Math.Atan((1 - param_pv_elipsoid) * Math.Tan(z_c * z_radian));
+            double U_1 = Math.Atan((1 - zplosteniElipsoidu) * Math.Tan(lat1 * stupenVRadianech));
+            double U_2 = Math.Atan((1 - zplosteniElipsoidu) * Math.Tan(lat2 * stupenVRadianech));
 
-            double sina1 = Math.Sin(U_1);
-            double cosa1 = Math.Cos(U_1);
+            double sinU1 = Math.Sin(U_1);
+            double cosU1 = Math.Cos(U_1);
 
-            double sina2 = Math.Sin(U_2);
-            double cosa2 = Math.Cos(U_2);
+            double sinU2 = Math.Sin(U_2);
+            double cosU2 = Math.Cos(U_2);
 
             double lambda = L;
 
-            // tri caps the iteration count at 100.
-            double cos2sigmaM = 0.0, tri = 100, sin_senta = 0.0, senta = 0.0, cu1cu2 = 0.0;
-            double cos2sigma = 0.0, cos2u = 0.0, lambda_prvni;
-            double sinlambda = 0, coslambda = 0;
+            // iterLimit caps the iteration count at 100.
+            double cos2SigmaM = 0.0, iterLimit = 100, sinSigma = 0.0, sigma = 0.0, cosSigma = 0.0;
+            double cosSqAlpha = 0.0, sinAlpha = 0.0, lambdaP;
+            double sinLambda = 0, cosLambda = 0;
 
-            double C, delka_sigma, faz1, faz2;
+            double C, uSq, A, B;
             do
             {
-                sinlambda = Math.Sin(lambda);
-                coslambda = Math.Cos(lambda);
+                sinLambda = Math.Sin(lambda);
+                cosLambda = Math.Cos(lambda);
 
-                sin_senta = Math.Sqrt((cosa2 * sinlambda) * (cosa2 * sinlambda) +
-                    (cosa1 * sina2 - sina1 * cosa2 * coslambda) * (cosa1 * sina2 - sina1 *
-                    cosa2 * coslambda));
+                sinSigma = Math.Sqrt((cosU2 * sinLambda) * (cosU2 * sinLambda) +
+                    (cosU1 * sinU2 - sinU1 * cosU2 * cosLambda) * (cosU1 * sinU2 - sinU1 *
+                    cosU2 * cosLambda));
 
                 // Coincident points give a zero angular distance, and returning here avoids
                 // dividing by it below.
-                if (sin_senta == 0) { return 0; }										
+                if (sinSigma == 0) { return 0; }										
 
-                cu1cu2 = sina1 * sina2 + cosa1 * cosa2 * coslambda;
+                cosSigma = sinU1 * sinU2 + cosU1 * cosU2 * cosLambda;
 
-                senta = Math.Atan2(sin_senta, cu1cu2);
+                sigma = Math.Atan2(sinSigma, cosSigma);
 
-                cos2u = cosa1 * cosa2 * sinlambda / sin_senta;
+                sinAlpha = cosU1 * cosU2 * sinLambda / sinSigma;
 
-                cos2sigma = 1 - cos2u * cos2u;
+                cosSqAlpha = 1 - sinAlpha * sinAlpha;
 
-                cos2sigmaM = cu1cu2 - 2 * sina1 * sina2 / cos2sigma;
+                cos2SigmaM = cosSigma - 2 * sinU1 * sinU2 / cosSqAlpha;
 
-                // Both points on the equator make cos2sigma zero and this term NaN. Zero is the
+                // Both points on the equator make cosSqAlpha zero and this term NaN. Zero is the
                 // correct limit.
-                if (Double.IsNaN(cos2sigmaM)) cos2sigmaM = 0;
+                if (Double.IsNaN(cos2SigmaM)) cos2SigmaM = 0;
 
-                C = param_pv_elipsoid / 16 * cos2sigma * (4 + param_pv_elipsoid * (4 - 3 * cos2sigma));									
-                lambda_prvni = lambda;
-                lambda = L + (1 - C) * param_pv_elipsoid * cos2u * (senta + C * sin_senta * (cos2sigmaM + C * cu1cu2 * (-1 + 2 * cos2sigmaM * cos2sigmaM)));
+                C = zplosteniElipsoidu / 16 * cosSqAlpha * (4 + zplosteniElipsoidu * (4 - 3 * cosSqAlpha));									
+                lambdaP = lambda;
+                lambda = L + (1 - C) * zplosteniElipsoidu * sinAlpha * (sigma + C * sinSigma * (cos2SigmaM + C * cosSigma * (-1 + 2 * cos2SigmaM * cos2SigmaM)));
             }
-            while (Math.Abs(lambda - lambda_prvni) > 1e-12 && --tri > 0);
+            while (Math.Abs(lambda - lambdaP) > 1e-12 && --iterLimit > 0);
 
             // If the iteration did not converge within 100 passes, which can happen for nearly
             // antipodal points, the distance is reported as 0.
-            if (tri == 0)
+            if (iterLimit == 0)
             {
                 return 0;
             }
 
             // This is u² = cos²α·(a² − b²)/b², which feeds the series coefficients A and B below.
-            delka_sigma = cos2sigma * ((prvniPolomerElipsoidu * prvniPolomerElipsoidu) - (vedlejsiPolomerElipsoidu * vedlejsiPolomerElipsoidu))
+            uSq = cosSqAlpha * ((prvniPolomerElipsoidu * prvniPolomerElipsoidu) - (vedlejsiPolomerElipsoidu * vedlejsiPolomerElipsoidu))
                                   / (vedlejsiPolomerElipsoidu * vedlejsiPolomerElipsoidu);
-            faz1 = 1 + delka_sigma / 16384 * (4096 + delka_sigma * (-768 + delka_sigma * (320 - 175 * delka_sigma)));
-            faz2 = delka_sigma / 1024 * (256 + delka_sigma * (-128 + delka_sigma * (74 - 47 * delka_sigma)));
-            double alpha = faz2 * sin_senta * (cos2sigmaM + faz2 / 4 * (cu1cu2 * (-1 + 2 * cos2sigmaM * cos2sigmaM) - faz2 / 6 *
-                          cos2sigmaM * (-3 + 4 * sin_senta * sin_senta) * (-3 + 4 * cos2sigmaM * cos2sigmaM)));
+            A = 1 + uSq / 16384 * (4096 + uSq * (-768 + uSq * (320 - 175 * uSq)));
+            B = uSq / 1024 * (256 + uSq * (-128 + uSq * (74 - 47 * uSq)));
+            double deltaSigma = B * sinSigma * (cos2SigmaM + B / 4 * (cosSigma * (-1 + 2 * cos2SigmaM * cos2SigmaM) - B / 6 *
+                          cos2SigmaM * (-3 + 4 * sinSigma * sinSigma) * (-3 + 4 * cos2SigmaM * cos2SigmaM)));
             // Distance in metres: b·A·(σ − Δσ).
-            return vedlejsiPolomerElipsoidu * faz1 * (senta - alpha);
+            return vedlejsiPolomerElipsoidu * A * (sigma - deltaSigma);
         }
         /// <summary>
         /// Nalezne střed sady souřadnic
@@ -525,22 +525,22 @@ namespace AutoPilot_analyzer
         /// </summary>
         private void ZobrazGrafy(int index)
         {
-            string pomStrana = vysledky[index].JmenoSouboru;
+            string jmenoSeriesGrafu = vysledky[index].JmenoSouboru;
             // Series are keyed by file name, so two loaded files with the same name share one
             // series, and their points are appended together.
             if (chartOdchylky.Series.IsUniqueName(vysledky[index].JmenoSouboru) == true)
             {
-                chartOdchylky.Series.Add(pomStrana);
+                chartOdchylky.Series.Add(jmenoSeriesGrafu);
             }
             
-            chartOdchylky.Series[pomStrana].ChartType = SeriesChartType.Point;
+            chartOdchylky.Series[jmenoSeriesGrafu].ChartType = SeriesChartType.Point;
             for (int i = 0; i < vysledky[index].DelkaDat; i++)
             {
                 // The deviation goes on X and the point number on Y, so the track reads downwards
                 // as the drive goes on.
-                chartOdchylky.Series[pomStrana].Points.AddXY(vysledky[index].Odchylky[i], i);
+                chartOdchylky.Series[jmenoSeriesGrafu].Points.AddXY(vysledky[index].Odchylky[i], i);
             }
-            chartOdchylky.Series[pomStrana].BorderWidth = 2;
+            chartOdchylky.Series[jmenoSeriesGrafu].BorderWidth = 2;
 
             // The Y range is set from the last series drawn, so a longer earlier file may be cut
             // off.
@@ -555,15 +555,15 @@ namespace AutoPilot_analyzer
             chartOdchylky.ChartAreas[0].AxisX.Title = "Odchylka [cm]";
             chartOdchylky.ChartAreas[0].AxisY.Title = "Číslo pozice [n]";
 
-            chartOdchylky.Series[pomStrana].ChartType = SeriesChartType.Point;
-            chartOdchylky.Series[pomStrana].MarkerStyle = MarkerStyle.Circle;
+            chartOdchylky.Series[jmenoSeriesGrafu].ChartType = SeriesChartType.Point;
+            chartOdchylky.Series[jmenoSeriesGrafu].MarkerStyle = MarkerStyle.Circle;
 
             #region Výpočet gausse na vykreslení
             // 410 samples at a 0.1 cm step cover x from -20.5 to 20.4 cm.
             double[] gausse = new double[410];      //Rozsah dostatečný pro pokrytí odchylek mezi -20:20
             if (chartRozdeleni.Series.IsUniqueName(vysledky[index].JmenoSouboru) == true)
             {
-                chartRozdeleni.Series.Add(pomStrana);
+                chartRozdeleni.Series.Add(jmenoSeriesGrafu);
             }
             for (int i = 0; i < 410; i++)
             {
@@ -680,9 +680,9 @@ namespace AutoPilot_analyzer
         private void docPrint_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // The printed pages use their own fonts, independent of the form's fonts.
-            Font myFont = new Font("Times New Roman", 11, FontStyle.Bold);          //Také sada fontů pro tisk jako podstata
-            Font myFont1 = new Font("Times New Roman", 16, FontStyle.Bold);
-            Font myFont2 = new Font("Times New Roman", 10, FontStyle.Regular);
+            Font pismoPodnadpis = new Font("Times New Roman", 11, FontStyle.Bold);          //Také sada fontů pro tisk jako podstata
+            Font pismoNadpis = new Font("Times New Roman", 16, FontStyle.Bold);
+            Font pismoText = new Font("Times New Roman", 10, FontStyle.Regular);
             int startX = 40;                                                        //Počáteční souřadnice nalepo   
             int startY = 150;                                                       //shora
             int koncX = 800;                                                        //Kam končí šířka stránky
@@ -692,11 +692,11 @@ namespace AutoPilot_analyzer
             int offsetX = 50;                                                       //Offsety aby to nebylo zalepene
             int posunNazvu = 250;
             // Line pitch is the font height plus two units.
-            int posunY = (int)myFont2.GetHeight(e.Graphics) + 2;                     //Délka mezi dvěma řádky
-            e.Graphics.DrawString("AutoPilot Analyzer", myFont1, System.Drawing.Brushes.Black, offsetX, 60);
-            e.Graphics.DrawString("Výstupní protokol", myFont, System.Drawing.Brushes.Black, offsetX, 90);
+            int posunY = (int)pismoText.GetHeight(e.Graphics) + 2;                     //Délka mezi dvěma řádky
+            e.Graphics.DrawString("AutoPilot Analyzer", pismoNadpis, System.Drawing.Brushes.Black, offsetX, 60);
+            e.Graphics.DrawString("Výstupní protokol", pismoPodnadpis, System.Drawing.Brushes.Black, offsetX, 90);
             e.Graphics.DrawString("Strana: " + pocetStran.ToString() + " || " + DateTime.Now.ToString("dd.MM.yyyy"),
-                                                                     myFont2, System.Drawing.Brushes.Black, 650, 90);
+                                                                     pismoText, System.Drawing.Brushes.Black, 650, 90);
             using (Pen pero = new Pen(Color.Black, 2)) e.Graphics.DrawLine(pero, startX, 120, koncX, 120);              //Čára pod nadpisem
 
             // Pages are printed in two phases. While konec is false, text blocks are printed for
@@ -705,49 +705,49 @@ namespace AutoPilot_analyzer
             {
                 for (int i = indexOld; i < checkedListBoxData.Items.Count; i++)
                 {
-                    e.Graphics.DrawString(labelNazevSouboru.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelNazevSouboru.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].JmenoSouboru, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].JmenoSouboru, pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelPopis.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelPopis.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].Popis, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].Popis, pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelCas.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelCas.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].Cas, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].Cas, pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelKorekce.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelKorekce.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].Korekce, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].Korekce, pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelPrumerOdchylka.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelPrumerOdchylka.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(Math.Round(vysledky[i].PrumernaOdchylka, 3).ToString() + " cm", myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(Math.Round(vysledky[i].PrumernaOdchylka, 3).ToString() + " cm", pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelSmerodatnaOdchylka.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelSmerodatnaOdchylka.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(Math.Round(vysledky[i].SmerodatnaOdchylka, 3).ToString() + " cm", myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(Math.Round(vysledky[i].SmerodatnaOdchylka, 3).ToString() + " cm", pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelExtrem.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelExtrem.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].Extrem + " cm", myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].Extrem + " cm", pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelUjetaVzdalenost.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelUjetaVzdalenost.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(vysledky[i].UjetaVzdalenost+" m", myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(vysledky[i].UjetaVzdalenost+" m", pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
-                    e.Graphics.DrawString(labelPocetSatelitu.Text, myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(labelPocetSatelitu.Text, pismoText, System.Drawing.Brushes.Black,
                                                                                 offsetX, startY);
-                    e.Graphics.DrawString(Math.Round(vysledky[i].PocetSatelitu, 1).ToString(), myFont2, System.Drawing.Brushes.Black,
+                    e.Graphics.DrawString(Math.Round(vysledky[i].PocetSatelitu, 1).ToString(), pismoText, System.Drawing.Brushes.Black,
                                                                                 posunNazvu, startY);
                     startY += posunY;
                     startY += posunY;
@@ -798,9 +798,9 @@ namespace AutoPilot_analyzer
                 konec = false;
                 e.HasMorePages = false;
             }
-            myFont.Dispose();
-            myFont1.Dispose();
-            myFont2.Dispose();
+            pismoPodnadpis.Dispose();
+            pismoNadpis.Dispose();
+            pismoText.Dispose();
         }
     }
 }

@@ -253,21 +253,21 @@ namespace NMEA_analyzer
             {
                 DekodovaniNMEAZpravy(data[i], ref souradnice[i,0], ref souradnice[i,1], ref pocetSatelitu[i], ref korekce[i], ref cas[i]);
             }
-            float pocetS = 0;
+            float pocetSatelituVysledek = 0;
             for (int i = 0; i < pocetSatelitu.Length; i++)
             {
-                pocetS += pocetSatelitu[i];
+                pocetSatelituVysledek += pocetSatelitu[i];
             }
-            pocetS /= pocetSatelitu.Length;
-            int korekceS = 0;
+            pocetSatelituVysledek /= pocetSatelitu.Length;
+            int korekceVysledek = 0;
             for (int i = 0; i < korekce.Length; i++)
             {
-                korekceS += korekce[i];
+                korekceVysledek += korekce[i];
             }
             // Integer division truncates the mean fix quality. For example, 4, 4 and 5 give 13 / 3
             // = 4, which maps to "RTK integer". Averages with no case below, such as 3, leave
             // Korekce unset.
-            korekceS /= korekce.Length;
+            korekceVysledek /= korekce.Length;
             double[] odchylky = new double[data.Length];
             double[] stredSouradnic = StredSouradnic(souradnice);
             for (int i = 0; i < data.Length; i++)
@@ -279,7 +279,7 @@ namespace NMEA_analyzer
             }
             vysledky[index] = new Vysledky(data.Length);
             vysledky[index].Souradnice = souradnice;
-            vysledky[index].PocetSatelitu = pocetS;
+            vysledky[index].PocetSatelitu = pocetSatelituVysledek;
             vysledky[index].Odchylky = odchylky;
             vysledky[index].SmerodatnaOdchylka = (float)VypocetSmerodatneOdchylky(odchylky);
             vysledky[index].PrumernaOdchylka = (float)VypocetPrumerneOdchylky(odchylky);
@@ -291,7 +291,7 @@ namespace NMEA_analyzer
             vysledky[index].Cas = "od " + cas[0][0] + cas[0][1] + ":" + cas[0][2] + cas[0][3] + ":" + cas[0][4] + cas[0][5]
                 + " do " + cas[cas.Length-1][0] + cas[cas.Length - 1][1] + ":" + cas[cas.Length - 1][2] + cas[cas.Length - 1][3]
                 + ":" + cas[cas.Length - 1][4] + cas[cas.Length - 1][5];
-            switch (korekceS)
+            switch (korekceVysledek)
             {
                 case 0: vysledky[index].Korekce = "Bez korekcí";
                     break;
@@ -526,9 +526,9 @@ namespace NMEA_analyzer
             // Each page repeats the same header. A page draws either recording blocks or, when
             // konec is set, the closing page with the scale, the extents, the distance report and
             // the chart.
-            Font Courier10Bold = new Font("Times New Roman", 11, FontStyle.Bold);
-            Font Courier10Heading = new Font("Times New Roman", 16, FontStyle.Bold);
-            Font Courier8Regular = new Font("Times New Roman", 10, FontStyle.Regular);
+            Font pismoPodnadpis = new Font("Times New Roman", 11, FontStyle.Bold);
+            Font pismoNadpis = new Font("Times New Roman", 16, FontStyle.Bold);
+            Font pismoText = new Font("Times New Roman", 10, FontStyle.Regular);
             int left  = 40;
             int right = 800;
             int konecStrany = 1050;
@@ -536,10 +536,10 @@ namespace NMEA_analyzer
             int sloupec = 50;
             int posunSloupec = 250;
             int posunHlavicka = 200;
-            int count = (int)Courier8Regular.GetHeight(e.Graphics) + 2;
-            e.Graphics.DrawString("NMEA Analyzer", Courier10Heading, Brushes.Black, sloupec, 60);
-            e.Graphics.DrawString("Výstupní protokol", Courier10Bold, Brushes.Black, sloupec, 90);
-            e.Graphics.DrawString("Strana: " + pocetStran.ToString() + " || " + System.DateTime.Now.ToString("dd.MM.yyyy"), Courier8Regular, Brushes.Black, 650, 90);
+            int posunY = (int)pismoText.GetHeight(e.Graphics) + 2;
+            e.Graphics.DrawString("NMEA Analyzer", pismoNadpis, Brushes.Black, sloupec, 60);
+            e.Graphics.DrawString("Výstupní protokol", pismoPodnadpis, Brushes.Black, sloupec, 90);
+            e.Graphics.DrawString("Strana: " + pocetStran.ToString() + " || " + System.DateTime.Now.ToString("dd.MM.yyyy"), pismoText, Brushes.Black, 650, 90);
             using (Pen pero = new Pen(Color.Black, 2)) e.Graphics.DrawLine(pero, left, posunHlavicka - 80, right, posunHlavicka - 80);
             if (!konec)
             {
@@ -547,35 +547,35 @@ namespace NMEA_analyzer
                 // hands the rest to the next page.
                 for (int i = indexOld; i < checkedListBoxData.Items.Count; i++)
                 {
-                    e.Graphics.DrawString(labelNazevSouboru.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(vysledky[i].JmenoSouboru, Courier8Regular, Brushes.Black, posunSloupec, top);
-                    top += count;
+                    e.Graphics.DrawString(labelNazevSouboru.Text, pismoText, Brushes.Black, sloupec, top);
+                    e.Graphics.DrawString(vysledky[i].JmenoSouboru, pismoText, Brushes.Black, posunSloupec, top);
+                    top += posunY;
 
-                    e.Graphics.DrawString(labelPopis.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(vysledky[i].Popis, Courier8Regular, Brushes.Black, posunSloupec, top);
-                    top += count;
+                    e.Graphics.DrawString(labelPopis.Text, pismoText, Brushes.Black, sloupec, top);
+                    e.Graphics.DrawString(vysledky[i].Popis, pismoText, Brushes.Black, posunSloupec, top);
+                    top += posunY;
 
-                    e.Graphics.DrawString(labelCas.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(vysledky[i].Cas, Courier8Regular, Brushes.Black, posunSloupec, top);
-                    top += count;
+                    e.Graphics.DrawString(labelCas.Text, pismoText, Brushes.Black, sloupec, top);
+                    e.Graphics.DrawString(vysledky[i].Cas, pismoText, Brushes.Black, posunSloupec, top);
+                    top += posunY;
 
-                    e.Graphics.DrawString(labelKorekce.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(vysledky[i].Korekce, Courier8Regular, Brushes.Black, posunSloupec, top);
-                    top += count;
+                    e.Graphics.DrawString(labelKorekce.Text, pismoText, Brushes.Black, sloupec, top);
+                    e.Graphics.DrawString(vysledky[i].Korekce, pismoText, Brushes.Black, posunSloupec, top);
+                    top += posunY;
 
-                    e.Graphics.DrawString(labelPrumerOdchylka.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(Math.Round(vysledky[i].PrumernaOdchylka, 3).ToString() + " cm", Courier8Regular, Brushes.Black, posunSloupec, top);
-                    top += count;
+                    e.Graphics.DrawString(labelPrumerOdchylka.Text, pismoText, Brushes.Black, sloupec, top);
+                    e.Graphics.DrawString(Math.Round(vysledky[i].PrumernaOdchylka, 3).ToString() + " cm", pismoText, Brushes.Black, posunSloupec, top);
+                    top += posunY;
 
-                    e.Graphics.DrawString(labelSmerodatnaOdchylka.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(Math.Round(vysledky[i].SmerodatnaOdchylka, 3).ToString() + " cm", Courier8Regular, Brushes.Black, posunSloupec, top);
-                    top += count;
+                    e.Graphics.DrawString(labelSmerodatnaOdchylka.Text, pismoText, Brushes.Black, sloupec, top);
+                    e.Graphics.DrawString(Math.Round(vysledky[i].SmerodatnaOdchylka, 3).ToString() + " cm", pismoText, Brushes.Black, posunSloupec, top);
+                    top += posunY;
 
-                    e.Graphics.DrawString(labelPocetSatelitu.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                    e.Graphics.DrawString(Math.Round(vysledky[i].PocetSatelitu,1).ToString(), Courier8Regular, Brushes.Black, posunSloupec, top);
-                    top += count;
+                    e.Graphics.DrawString(labelPocetSatelitu.Text, pismoText, Brushes.Black, sloupec, top);
+                    e.Graphics.DrawString(Math.Round(vysledky[i].PocetSatelitu,1).ToString(), pismoText, Brushes.Black, posunSloupec, top);
+                    top += posunY;
 
-                    top += count;
+                    top += posunY;
                     // After the last recording, konec is set and one more page is requested. That
                     // page takes the else branch, which draws the summary and chart and then
                     // clears konec.
@@ -606,27 +606,27 @@ namespace NMEA_analyzer
             else
             {
                 top = 700;
-                e.Graphics.DrawString(labelMeritko.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                e.Graphics.DrawString(labelMeritkoVysledek.Text, Courier8Regular, Brushes.Black, posunSloupec, top);
-                top += count;
+                e.Graphics.DrawString(labelMeritko.Text, pismoText, Brushes.Black, sloupec, top);
+                e.Graphics.DrawString(labelMeritkoVysledek.Text, pismoText, Brushes.Black, posunSloupec, top);
+                top += posunY;
 
-                e.Graphics.DrawString(labelZDelkaMin.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                e.Graphics.DrawString(labelZDelkaMinVysledek.Text, Courier8Regular, Brushes.Black, posunSloupec, top);
-                top += count;
+                e.Graphics.DrawString(labelZDelkaMin.Text, pismoText, Brushes.Black, sloupec, top);
+                e.Graphics.DrawString(labelZDelkaMinVysledek.Text, pismoText, Brushes.Black, posunSloupec, top);
+                top += posunY;
 
-                e.Graphics.DrawString(labelZDelkaMax.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                e.Graphics.DrawString(labelZDelkaMaxVysledek.Text, Courier8Regular, Brushes.Black, posunSloupec, top);
-                top += count;
+                e.Graphics.DrawString(labelZDelkaMax.Text, pismoText, Brushes.Black, sloupec, top);
+                e.Graphics.DrawString(labelZDelkaMaxVysledek.Text, pismoText, Brushes.Black, posunSloupec, top);
+                top += posunY;
 
-                e.Graphics.DrawString(labelZSirkaMin.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                e.Graphics.DrawString(labelZSirkaMinVysledek.Text, Courier8Regular, Brushes.Black, posunSloupec, top);
-                top += count;
+                e.Graphics.DrawString(labelZSirkaMin.Text, pismoText, Brushes.Black, sloupec, top);
+                e.Graphics.DrawString(labelZSirkaMinVysledek.Text, pismoText, Brushes.Black, posunSloupec, top);
+                top += posunY;
 
-                e.Graphics.DrawString(labelZSirkaMax.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                e.Graphics.DrawString(labelZSirkaMaxVysledek.Text, Courier8Regular, Brushes.Black, posunSloupec, top);
-                top += count;
-               e.Graphics.DrawString(richTextBox1.Text, Courier8Regular, Brushes.Black, sloupec, top);
-                top += count;
+                e.Graphics.DrawString(labelZSirkaMax.Text, pismoText, Brushes.Black, sloupec, top);
+                e.Graphics.DrawString(labelZSirkaMaxVysledek.Text, pismoText, Brushes.Black, posunSloupec, top);
+                top += posunY;
+               e.Graphics.DrawString(richTextBox1.Text, pismoText, Brushes.Black, sloupec, top);
+                top += posunY;
 
                 Rectangle partialChartRegion = e.MarginBounds;
                 // With the page unit switched to pixels, the layout numbers are scaled by DPI/100.
@@ -641,9 +641,9 @@ namespace NMEA_analyzer
                 konec = false;
                 e.HasMorePages = false;
             }
-            Courier10Bold.Dispose();
-            Courier10Heading.Dispose();
-            Courier8Regular.Dispose();
+            pismoPodnadpis.Dispose();
+            pismoNadpis.Dispose();
+            pismoText.Dispose();
         }
     }
 }
