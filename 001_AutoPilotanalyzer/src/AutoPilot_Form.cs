@@ -37,15 +37,6 @@ namespace AutoPilot_analyzer
             if (otevreniSouboru.ShowDialog() == DialogResult.OK)
             {
                 string zprava;
-                int pocetRadku = 0;
-                using (StreamReader nacitac = new StreamReader(otevreniSouboru.OpenFile()))
-                {
-                    while ((zprava = nacitac.ReadLine()) != null)                   //Načtení a zpracování dat NMEA zpráv
-                    {
-                        pocetRadku++;
-                    }
-                }
-
                 List<string> polePovoleneZpravy = new List<string>(); //Povoleno GGA
                 double zemSirka = 0, zemDelka = 0; int satelity = 0, kvalita = 0; string cas = null;
 
@@ -97,7 +88,7 @@ namespace AutoPilot_analyzer
 
                     // The two characters after '*' are read as one hex byte, so "*4F" and "*4f"
                     // both give 0x4F.
-                    if (soucet == byte.Parse(prevod, System.Globalization.NumberStyles.HexNumber))      //Kontrola správnosti zprávy
+                    if (soucet == byte.Parse(prevod, NumberStyles.HexNumber))      //Kontrola správnosti zprávy
                     {
                         return true;
                     }
@@ -219,8 +210,8 @@ namespace AutoPilot_analyzer
                 sumaA += souradnice[j, 0];
                 sumaB += souradnice[j, 1];
             }
-            double meanA = sumaA / (double)length;
-            double meanB = sumaB / (double)length;
+            double meanA = sumaA / length;
+            double meanB = sumaB / length;
 
             double varianceSumaA = 0;
             double covarianceSumaA = 0;
@@ -233,8 +224,8 @@ namespace AutoPilot_analyzer
             // The n-1 divisors cancel in the slope, so only the ratio of the two sums matters. For
             // points (0,1) and (1,3): means are 0.5 and 2, the variance sum is 0.5 and the
             // covariance sum is 1, so slope = 2 and offset = 1.
-            double variance = varianceSumaA / ((double)length - 1);
-            double covariance = covarianceSumaA / ((double)length - 1);
+            double variance = varianceSumaA / (length - 1);
+            double covariance = covarianceSumaA / (length - 1);
 
             // If every latitude is equal, the variance is zero and the slope is not finite.
             slope = covariance / variance;
@@ -565,7 +556,7 @@ namespace AutoPilot_analyzer
             {
                 chartRozdeleni.Series.Add(jmenoSeriesGrafu);
             }
-            for (int i = 0; i < 410; i++)
+            for (int i = 0; i < gausse.Length; i++)
             {
                 // Subtracting 205 puts sample 205 at x = 0, which centres the grid on zero.
                 double x = (i - 205) / 10.0;                      //Dávání do levelu aby se vykreslov±al o gauss od pr. odchylky.-205 bylo 0!!!

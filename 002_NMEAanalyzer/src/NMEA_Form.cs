@@ -37,15 +37,6 @@ namespace NMEA_analyzer
            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string data;
-                int pocetRadku=0;
-                // This first pass only counts lines. Its result is not used below.
-                using (StreamReader sr = new StreamReader(openFileDialog.OpenFile()))
-                {
-                    while ((data = sr.ReadLine()) != null)
-                    {
-                        pocetRadku++;
-                    }
-                }
                 List<string> seznamDat = new List<string>();
                 double sirka = 0, delka = 0; int satelity = 0, kvalita = 0; string cas = null;
                 using (StreamReader sr = new StreamReader(openFileDialog.OpenFile()))
@@ -59,7 +50,7 @@ namespace NMEA_analyzer
 
                     }
                 }
-                jmenoSouboru = System.IO.Path.GetFileName(openFileDialog.FileName);
+                jmenoSouboru = Path.GetFileName(openFileDialog.FileName);
                 return seznamDat.ToArray();
             }
             return null;
@@ -82,8 +73,7 @@ namespace NMEA_analyzer
                     {
                         xor ^= (byte)zprava[index++];
                     }
-                    char[] pom = { zprava[index + 1], zprava[index + 2] };
-                    string xorString = new string(pom);
+                    string xorString = new string(new char[] { zprava[index + 1], zprava[index + 2] });
                     if (xor == byte.Parse(xorString, System.Globalization.NumberStyles.HexNumber))
                     {
                         return true;
@@ -180,7 +170,7 @@ namespace NMEA_analyzer
             double sinU2 = Math.Sin(u2), cosU2 = Math.Cos(u2);
             double lambda = L, lambdaP = 0, iterLimit = 100;
             double cosSqAlpha = 0, sinSigma = 0, cosSigma = 0, sigma = 0,
-            sinLambda = 0, cosLambda = 0, cos2SigmaM = 0, cosSq2SigmaM = 0;
+            sinLambda = 0, cosLambda = 0, cos2SigmaM = 0;
             do
             {
                 sinLambda = Math.Sin(lambda);
@@ -214,9 +204,7 @@ namespace NMEA_analyzer
             double deltaSigma = B * sinSigma * (cos2SigmaM + B / 4 *
                 (cosSigma * (-1 + 2 * cos2SigmaM * cos2SigmaM) - B / 6 * cos2SigmaM *
                 (-3 + 4 * sinSigma * sinSigma) * (-3 + 4 * cos2SigmaM * cos2SigmaM)));
-            double s = b * A * (sigma - deltaSigma);
-
-            return s;
+            return b * A * (sigma - deltaSigma);
         }
         /// <summary>
         /// The row count is Length / 2 because the array has two columns. The result is ordered
@@ -488,7 +476,7 @@ namespace NMEA_analyzer
             printPreviewDialog.MinimizeBox = true;
             printPreviewDialog.PrintPreviewControl.Zoom = 1.0;
             printPreviewDialog.WindowState = FormWindowState.Maximized;
-            if (printPreviewDialog.Controls[1] is ToolStrip lista) ((ToolStripButton)lista.Items[0]).Enabled = false;
+            if (printPreviewDialog.Controls[1] is ToolStrip lista) lista.Items[0].Enabled = false;
             printPreviewDialog.Document = docPrint;
             // The preview pass runs the page handler once and leaves the page count in pocetStran,
             // kept in pocetStranNahledu for the print dialog's maximum page.
@@ -539,7 +527,7 @@ namespace NMEA_analyzer
             int posunY = (int)pismoText.GetHeight(e.Graphics) + 2;
             e.Graphics.DrawString("NMEA Analyzer", pismoNadpis, Brushes.Black, sloupec, 60);
             e.Graphics.DrawString("Výstupní protokol", pismoPodnadpis, Brushes.Black, sloupec, 90);
-            e.Graphics.DrawString("Strana: " + pocetStran.ToString() + " || " + System.DateTime.Now.ToString("dd.MM.yyyy"), pismoText, Brushes.Black, 650, 90);
+            e.Graphics.DrawString("Strana: " + pocetStran.ToString() + " || " + DateTime.Now.ToString("dd.MM.yyyy"), pismoText, Brushes.Black, 650, 90);
             using (Pen pero = new Pen(Color.Black, 2)) e.Graphics.DrawLine(pero, left, posunHlavicka - 80, right, posunHlavicka - 80);
             if (!konec)
             {
