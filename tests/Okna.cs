@@ -27,6 +27,10 @@ namespace Analyzers.Tests
             vlakno.SetApartmentState(ApartmentState.STA);
             vlakno.Start();
             Assert.True(vlakno.Join(TimeSpan.FromMinutes(2)), "the window did not finish");
+            // Drawing objects left undisposed (many, by ZedGraph) are freed into libgdiplus on the
+            // finalizer thread, which once corrupted the heap while a window drew: free them here.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (chyba != null) ExceptionDispatchInfo.Capture(chyba is TargetInvocationException ? chyba.InnerException : chyba).Throw();
         }
 
